@@ -30,7 +30,7 @@ namespace Zalvalin.Dbms
 		}
 
 		
-		protected void OnReadSchema(UpgradeWrapper wrapper)
+		protected override void OnReadSchema(UpgradeWrapper wrapper)
 		{
 			Contents.Reset("CheckConstraints");
 			Contents.Reset("ConstraintColumns");
@@ -45,11 +45,13 @@ namespace Zalvalin.Dbms
 
 			// Index rows get a CONSTRAINT_NAME copied from INDEX_NAME, so the same rows can then
 			// stand in for constraint and primary-key columns.
+			if(Contents.ContainsKey("IndexColumns")) {
 			foreach(SqlRow r in Contents["IndexColumns"]) {
 				r["CONSTRAINT_NAME"] = r["INDEX_NAME"];
 			}
 			Contents["ConstraintColumns"] = Contents["IndexColumns"];
 			Contents["PrimaryKeyColumns"] = Contents["IndexColumns"];
+			}
 
 			// Every row that has TABLE_SCHEMA gets null in it, so that tables are not told apart
 			// by schema.
@@ -76,6 +78,7 @@ namespace Zalvalin.Dbms
 					r["CHARACTER_MAXIMUM_LENGTH"]	= 0;
 			}
 
+			if(Contents.ContainsKey("Indexes"))
 			foreach(SqlRow r in Contents["Indexes"]) { 
 				// Only an index whose name starts with "PK_" is marked as a primary key; other
 				// indexes keep their constraint type.

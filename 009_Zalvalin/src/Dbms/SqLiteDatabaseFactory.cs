@@ -135,7 +135,7 @@ namespace Zalvalin.Dbms
         /// Fits SQLite catalogue data to the common model: clears collections SQLite cannot supply,
         /// sets one schema and derives identity and type names.
         /// </summary>
-        protected void OnReadSchema( UpgradeWrapper wrapper )
+        protected override void OnReadSchema( UpgradeWrapper wrapper )
         {
             // RESET: Dependencies does not work for SQLITE, DefaultConstraints does not work either,
             // Because in SQLITE default constraints are stored in row 'SQL' in object columes...            

@@ -1,0 +1,46 @@
+using System;
+using System.Data.Common;
+using Npgsql;
+
+namespace Zalvalin.Tests
+{
+    /// <summary>
+    /// The local PostgreSQL server the tests run on. ZALVALIN_PG (a connection string to the
+    /// server's maintenance database) overrides the default that .ci/run sets up.
+    /// </summary>
+    public static class Database
+    {
+        public static string Server =>
+            Environment.GetEnvironmentVariable("ZALVALIN_PG") ?? "Host=127.0.0.1;Port=5432;Username=postgres;Password=postgres;Database=postgres";
+
+        /// <summary>Drops and creates a database of that name; returns its connection string.</summary>
+        public static string Create(string name)
+        {
+            using (var conn = new NpgsqlConnection(Server))
+            {
+                conn.Open();
+                Execute(conn, "DROP DATABASE IF EXISTS " + name);
+                Execute(conn, "CREATE DATABASE " + name);
+            }
+            return new NpgsqlConnectionStringBuilder(Server) { Database = name, Pooling = false }.ConnectionString;
+        }
+
+        public static void Execute(DbConnection conn, string sql)
+        {
+            using (var command = conn.CreateCommand())
+            {
+                command.CommandText = sql;
+                command.ExecuteNonQuery();
+            }
+        }
+
+        public static void Execute(string connectionString, string sql)
+        {
+            using (var conn = new NpgsqlConnection(connectionString))
+            {
+                conn.Open();
+                Execute(conn, sql);
+            }
+        }
+    }
+}

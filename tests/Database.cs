@@ -1,6 +1,9 @@
 using System;
 using System.Data.Common;
 using Npgsql;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace Zalvalin.Tests
 {
@@ -23,6 +26,13 @@ namespace Zalvalin.Tests
                 Execute(conn, "CREATE DATABASE " + name);
             }
             return new NpgsqlConnectionStringBuilder(Server) { Database = name, Pooling = false }.ConnectionString;
+        }
+
+        /// <summary>The same database through unixODBC's PostgreSQL driver.</summary>
+        public static string Odbc(string connectionString)
+        {
+            var b = new NpgsqlConnectionStringBuilder(connectionString);
+            return "Driver={PostgreSQL Unicode};Server=" + b.Host + ";Port=" + b.Port + ";Database=" + b.Database + ";Uid=" + b.Username + ";Pwd=" + b.Password;
         }
 
         public static void Execute(DbConnection conn, string sql)

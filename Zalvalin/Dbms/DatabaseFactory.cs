@@ -225,7 +225,15 @@ namespace Zalvalin.Dbms
             var table = new DataTable(group);
             using (DbCursor cursor = conn.CreateCursor(InformationSchema[group]))
             using (var reader = cursor.ExecuteReader())
-                table.Load(reader);
+            {
+                for (int i = 0; i < reader.FieldCount; i++) table.Columns.Add(reader.GetName(i), typeof(object));
+                var values = new object[reader.FieldCount];
+                while (reader.Read())
+                {
+                    reader.GetValues(values);
+                    table.Rows.Add(values);
+                }
+            }
             return table;
         }
 

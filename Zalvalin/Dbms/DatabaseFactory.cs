@@ -97,7 +97,7 @@ namespace Zalvalin.Dbms
             }
             Contents["ForeignKeyColumns"] = Query(wrapper.Connection, ForeignKeyColumnsSql);
             foreach (SqlRowReader rows in Contents.Values)
-                rows.RemoveAll(r => SystemSchemas.Any(s => Zeichen.Eq(s, r.GetString("TABLE_SCHEMA"))));
+                rows.RemoveAll(r => SystemSchemas.Any(s => Zeichen.Eq(s, r.GetString("TABLE_SCHEMA") ?? r.GetString("ROUTINE_SCHEMA"))));
 
             OnReadSchema(wrapper);
 

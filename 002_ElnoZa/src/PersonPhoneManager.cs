@@ -263,9 +263,9 @@ namespace ElnoZa
 
 		public override bool IsNew(Zalvalin.Basics.DbConnector conn, PersonPhone item)
 		{
-            // A record counts as new when flagged NEW or when BusinessEntityId is still null, even
+            // A record counts as new when flagged New or when BusinessEntityId is still null, even
             // if it was loaded in another state.
-            return item.EntityState == Zalvalin.Frame.EntityState.NEW || item.BusinessEntityId == null;
+            return item.EntityState == Zalvalin.Frame.EntityState.New || item.BusinessEntityId == null;
 		}
 
 		protected PersonPhoneFactory(Zalvalin.Frame.EntityManager manager) : base(manager)

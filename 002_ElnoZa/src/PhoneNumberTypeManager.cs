@@ -196,8 +196,8 @@ namespace ElnoZa
 
 		public override bool IsNew(Zalvalin.Basics.DbConnector conn, PhoneNumberType item)
 		{
-            // A type is new when flagged NEW or while its key is null.
-            return item.EntityState == Zalvalin.Frame.EntityState.NEW || item.PhoneNumberTypeId == null;
+            // A type is new when flagged New or while its key is null.
+            return item.EntityState == Zalvalin.Frame.EntityState.New || item.PhoneNumberTypeId == null;
 		}
 
 		protected PhoneNumberTypeFactory(Zalvalin.Frame.EntityManager manager) : base(manager)

@@ -480,9 +480,9 @@ namespace ElnoZa
 
 		public override bool IsNew(DbConnector conn, ProductVendor item)
 		{
-			// The record counts as new when it was never loaded or has no ProductId.
+			// The record counts as new when its state is New or it has no ProductId.
 			// BusinessEntityId, the other key part, is not checked here.
-			return item.EntityState == EntityState.NotLoaded || ! item.ProductId.HasValue;
+			return item.EntityState == EntityState.New || ! item.ProductId.HasValue;
 		}
 
 		#endregion Event Handlers

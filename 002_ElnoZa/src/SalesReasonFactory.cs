@@ -49,7 +49,7 @@ namespace ElnoZa
     {
            // A record counts as new when flagged so or when it has no key yet, so a cleared key
            // makes a save treat it as new.
-           return (item.EntityState == EntityState.NewEntity) || (item.SalesReasonId == null );
+           return (item.EntityState == EntityState.New) || (item.SalesReasonId == null );
     }
 
     protected SalesReasonFactory( EntityManager manager) : base( manager)

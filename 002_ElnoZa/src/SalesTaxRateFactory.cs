@@ -50,7 +50,7 @@ namespace ElnoZa
     public override bool IsNew(DbConnector conn,SalesTaxRate item)
     {
            // A null key also marks the rate as new, whatever its EntityState says.
-           return (item.EntityState == EntityState.NewEntity) || (item.SalesTaxRateId == null );
+           return (item.EntityState == EntityState.New) || (item.SalesTaxRateId == null );
     }
 
     protected SalesTaxRateFactory( EntityManager manager) : base( manager)

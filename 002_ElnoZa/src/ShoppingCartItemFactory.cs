@@ -214,9 +214,9 @@ namespace ElnoZa
 
 		public override bool IsNew(DbConnector conn, ShoppingCartItem item)
 		{
-			// An item counts as new when it is marked uncommitted or has no key yet. An item with
-			// an id still counts as new if its state is IsNewUncommitted.
-			return (item.EntityState == EntityState.IsNewUncommitted || ! item.ShoppingCartItemId.HasValue);
+			// An item counts as new when it is marked New or has no key yet. An item with
+			// an id still counts as new if its state is New.
+			return (item.EntityState == EntityState.New || ! item.ShoppingCartItemId.HasValue);
 		}
 
 		/// <summary>

@@ -276,9 +276,9 @@ namespace ElnoZa
 
 		public override bool IsNew(DbConnector conn, SpecialOffer item)
 		{
-			// New means marked uncommitted or lacking a SpecialOfferId. An offer with no id also
+			// New means marked New or lacking a SpecialOfferId. An offer with no id also
 			// gets an empty SpecialOfferProductList.
-			return (item.EntityState == EntityState.IsNewUncommitted || ! item.SpecialOfferId.HasValue);
+			return (item.EntityState == EntityState.New || ! item.SpecialOfferId.HasValue);
 		}
 
 		/// <summary>

@@ -23,7 +23,7 @@ namespace ElnoZa
 		/// </summary>
 		public override bool IsNew(DbConnector conn, TransactionHistoryArchive item)
 		{
-			return (item.EntityState == EntityState.Creating || item.TransactionId == default(int?));
+			return (item.EntityState == EntityState.New || item.TransactionId == default(int?));
 		}
 
         /// <summary>

@@ -21,7 +21,7 @@ namespace ElnoZa
 		{
 			// A null code marks the item as new. An empty string does not, since only null equals
 			// default(string).
-			return (item.EntityState == EntityState.Creating || item.UnitMeasureCode == default(string));
+			return (item.EntityState == EntityState.New || item.UnitMeasureCode == default(string));
 		}
 
         /// <summary>

@@ -42,6 +42,21 @@ namespace Zalvalin.Basics
 
         public List<SqlParameter> Parameters { get; set; }
 
+        /// <summary>The most rows a query returns; 0 (the default) returns all.</summary>
+        public int MaxResult { get; set; }
+
+        /// <summary>
+        /// Whether the factory runs its per-entity work (OnGetEntity) on the rows read; true unless
+        /// set false. Kept inverted so that an instance made without its constructor cascades too.
+        /// </summary>
+        public bool Cascading
+        {
+            get { return !_noCascading; }
+            set { _noCascading = !value; }
+        }
+
+        private bool _noCascading;
+
         public SqlParameter Add(string name, object value)
         {
             var parameter = new SqlParameter(name, value);

@@ -110,6 +110,13 @@ namespace ElnoZa
         {
             // add field to entity
             DataGridViewRow row = grid.Rows[e.RowIndex];
+            // Mono ends an edit in the new row before it adds the next one, so its cells still read
+            // as empty here; the handler runs again once the row is added.
+            if (row.IsNewRow)
+            {
+                BeginInvoke(new Action(() => grid_CellEndEdit(sender, e)));
+                return;
+            }
             if (row.Tag == null)
             {// new entry
                 // A row typed into the grid gets a factory-created entity on its first edited

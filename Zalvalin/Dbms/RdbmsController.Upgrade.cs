@@ -115,7 +115,7 @@ namespace Zalvalin.Dbms
                 {
                     File.WriteAllText(OutputFile, string.Concat(statements.Select(s => s + ";" + Environment.NewLine + Environment.NewLine)));
                     changes = statements.Count;
-                    OnStep(ActionMode.Execute, changes + " statements written to " + OutputFile, 1, 1, changes);
+                    OnAction(ActionMode.Execute, changes + " statements written to " + OutputFile, 1, 1, changes);
                     return changes;
                 }
                 for (int i = 0; i < statements.Count; i++)
@@ -127,12 +127,12 @@ namespace Zalvalin.Dbms
                             using (DbCursor cursor = conn.CreateCursor(statements[i]))
                                 cursor.ExecuteNonQuery();
                             changes++;
-                            OnStep(ActionMode.Execute, statements[i], i + 1, statements.Count, changes);
+                            OnAction(ActionMode.Execute, statements[i], i + 1, statements.Count, changes);
                             break;
                         }
                         catch (DbException ex)
                         {
-                            RdbmsActionEventArgs e = OnStep(ActionMode.Failed, statements[i] + Environment.NewLine + ex.Message, i + 1, statements.Count, changes);
+                            RdbmsActionEventArgs e = OnAction(ActionMode.Failed, statements[i] + Environment.NewLine + ex.Message, i + 1, statements.Count, changes);
                             if (e.Action == ActionMode.Retry && !e.Cancel) continue;
                             if (e.Action == ActionMode.Failed && e.Cancel) throw;
                             if (e.Cancel) return changes;
@@ -140,17 +140,9 @@ namespace Zalvalin.Dbms
                         }
                     }
                 }
-                if (statements.Count == 0) OnStep(ActionMode.Execute, "Nothing to change", 1, 1, 0);
+                if (statements.Count == 0) OnAction(ActionMode.Execute, "Nothing to change", 1, 1, 0);
                 return changes;
             }
-        }
-
-        private RdbmsActionEventArgs OnStep(ActionMode mode, string comments, int position, int count, int changes)
-        {
-            var e = new RdbmsActionEventArgs { Action = mode, Comments = comments, StepPosition = position, StepCount = count, Cancel = mode == ActionMode.Failed, Changes = changes };
-            Action?.Invoke(this, e);
-            if (e.Action == ActionMode.Ignore) Ignored?.Invoke(this, e);
-            return e;
         }
 
         /// <summary>Writes every row of the table to fileName as XML with its schema (DataTable.WriteXml).</summary>
@@ -166,7 +158,7 @@ namespace Zalvalin.Dbms
                 foreach (DataColumn column in data.Columns)
                     if (column.DataType == typeof(DateTime)) column.DateTimeMode = DataSetDateTime.Unspecified;
                 data.WriteXml(fileName, XmlWriteMode.WriteSchema);
-                OnStep(ActionMode.Execute, data.Rows.Count + " rows of " + table + " written to " + fileName, 1, 1, 0);
+                OnAction(ActionMode.Execute, data.Rows.Count + " rows of " + table + " written to " + fileName, 1, 1, 0);
             }
         }
 
@@ -192,7 +184,7 @@ namespace Zalvalin.Dbms
                     }
                 }
                 conn.Commit();
-                OnStep(ActionMode.Execute, data.Rows.Count + " rows read from " + fileName + " into " + table, 1, 1, data.Rows.Count);
+                OnAction(ActionMode.Execute, data.Rows.Count + " rows read from " + fileName + " into " + table, 1, 1, data.Rows.Count);
             }
         }
     }

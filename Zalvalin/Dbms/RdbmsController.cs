@@ -108,9 +108,9 @@ namespace Zalvalin.Dbms
         }
 
         /// <summary>Raises Action for one step and returns what its handlers answered.</summary>
-        protected RdbmsActionEventArgs OnAction(ActionMode mode, string comments, int position, int count)
+        protected RdbmsActionEventArgs OnAction(ActionMode mode, string comments, int position, int count, int changes = 0)
         {
-            var e = new RdbmsActionEventArgs { Action = mode, Comments = comments, StepPosition = position, StepCount = count, Cancel = mode == ActionMode.Failed };
+            var e = new RdbmsActionEventArgs { Action = mode, Comments = comments, StepPosition = position, StepCount = count, Cancel = mode == ActionMode.Failed, Changes = changes };
             Action?.Invoke(this, e);
             if (e.Action == ActionMode.Ignore) Ignored?.Invoke(this, e);
             return e;

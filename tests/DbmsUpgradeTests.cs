@@ -15,7 +15,7 @@ namespace Zalvalin.Tests
         private const string Tables = @"
 CREATE TABLE customer (id serial CONSTRAINT PK_customer PRIMARY KEY, name varchar(50) NOT NULL, born timestamp NULL, balance numeric(10,2));
 CREATE TABLE orders (id serial CONSTRAINT PK_orders PRIMARY KEY, customer_id int NOT NULL CONSTRAINT fk_orders_customer REFERENCES customer(id));
-CREATE INDEX ix_orders_customer ON orders(customer_id);
+CREATE INDEX ix_orders_customer ON orders(customer_id, id);
 INSERT INTO customer (name, born, balance) VALUES ('Anna', '2020-01-02 03:04:05', 10.5), ('Bob', NULL, NULL);";
 
         private static string Temp(string name) => Path.Combine(Path.GetTempPath(), "zalvalin_upgrade_" + name);
@@ -67,6 +67,7 @@ INSERT INTO customer (name, born, balance) VALUES ('Anna', '2020-01-02 03:04:05'
             Assert.Equal("id", orders.PrimaryKey.Columns.Single().Name);
             Assert.Equal("customer", orders.ForeignKeys.Single().ForeignTable);
             Assert.Equal("ix_orders_customer", orders.Indexes.Single().Name);
+            Assert.Equal(2, orders.Indexes.Single().Columns.Count);
 
             Assert.Equal(2, Controller(db, second).Upgrade(UpgradeMode.RealUpgrade));
             DatabaseModel model = Read("Postgres", db);

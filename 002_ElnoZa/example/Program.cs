@@ -18,7 +18,10 @@ namespace ElnoZaExample
             string tag = DateTime.Now.Ticks.ToString();
 
             CountryRegion country = m.CountryRegionFactory.CreateEntity();
-            country.CountryRegionCode = "X" + tag.Substring(tag.Length - 2);
+            // A code that no earlier run has saved (three characters, as AdventureWorks has them).
+            int free = 0;
+            while (m.GetCountryRegion("X" + free.ToString("00")).ResultInfo.IsValid) free++;
+            country.CountryRegionCode = "X" + free.ToString("00");
             country.Name = "Example " + tag;
             country = m.SaveCountryRegion(country);
             Console.WriteLine("CountryRegion {0} saved: {1}", country.CountryRegionCode, m.GetCountryRegion(country.CountryRegionCode).Name);

@@ -164,6 +164,8 @@ namespace Zalvalin.Dbms
             SqlRowReader indexes = Contents.Get("Indexes");
             foreach (SqlRow row in indexes.Where(r => OfTable(r, table)))
             {
+                // A driver may give one row per index column (Npgsql does): each index enters the model once.
+                if (table.Indexes.Exists(i => Zeichen.Eq(i.Name, row.GetString("INDEX_NAME")))) continue;
                 if (Zeichen.Eq(row.GetString("CONSTRAINT_TYPE"), "PRIMARY KEY"))
                 {
                     if (table.PrimaryKey != null) continue;

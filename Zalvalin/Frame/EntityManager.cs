@@ -34,6 +34,12 @@ namespace Zalvalin.Frame
         /// <summary>The shared manager; each subclass's static Manager creates it on first use.</summary>
         protected static EntityManager _Manager;
 
+        /// <summary>The shared manager as the program's manager class created it, or null before.</summary>
+        public static EntityManager Manager
+        {
+            get { return _Manager; }
+        }
+
         [ThreadStatic]
         private static EntityManager _threadManager;
 

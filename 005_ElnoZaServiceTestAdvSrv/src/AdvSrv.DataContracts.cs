@@ -67,7 +67,6 @@ namespace ElnoZaServiceTest.AdvSrv
         [DataMember] public string AddressLine1 { get; set; }
         [DataMember] public string AddressLine2 { get; set; }
         [DataMember] public string City { get; set; }
-        [DataMember] public string EntityName { get; set; }
         [DataMember] public DateTime? ModifiedDate { get; set; }
         [DataMember] public string PostalCode { get; set; }
         [DataMember] public Guid? Rowguid { get; set; }
@@ -76,42 +75,31 @@ namespace ElnoZaServiceTest.AdvSrv
     }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
-    public partial class AddressList : WebEntityList<Address>
-    {
-        [DataMember] public string EntityName { get; set; }
-    }
+    public partial class AddressList : WebEntityList<Address> { }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
     public partial class AddressType : WebEntity
     {
         [DataMember] public int? AddressTypeId { get; set; }
-        [DataMember] public string EntityName { get; set; }
         [DataMember] public DateTime? ModifiedDate { get; set; }
         [DataMember] public string Name { get; set; }
         [DataMember] public Guid? Rowguid { get; set; }
     }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
-    public partial class AddressTypeList : WebEntityList<AddressType>
-    {
-        [DataMember] public string EntityName { get; set; }
-    }
+    public partial class AddressTypeList : WebEntityList<AddressType> { }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
     public partial class AwbUildVersion : WebEntity
     {
         [DataMember] public string DatabaseVersion { get; set; }
-        [DataMember] public string EntityName { get; set; }
         [DataMember] public DateTime? ModifiedDate { get; set; }
         [DataMember] public byte? SystemInformationId { get; set; }
         [DataMember] public DateTime? VersionDate { get; set; }
     }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
-    public partial class AwbUildVersionList : WebEntityList<AwbUildVersion>
-    {
-        [DataMember] public string EntityName { get; set; }
-    }
+    public partial class AwbUildVersionList : WebEntityList<AwbUildVersion> { }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
     public partial class BillOfMaterials : WebEntity
@@ -120,7 +108,6 @@ namespace ElnoZaServiceTest.AdvSrv
         [DataMember] public short? BomlEvel { get; set; }
         [DataMember] public int? ComponentId { get; set; }
         [DataMember] public DateTime? EndDate { get; set; }
-        [DataMember] public string EntityName { get; set; }
         [DataMember] public DateTime? ModifiedDate { get; set; }
         [DataMember] public decimal? PerAssemblyQty { get; set; }
         [DataMember] public int? ProductAssemblyId { get; set; }
@@ -129,16 +116,12 @@ namespace ElnoZaServiceTest.AdvSrv
     }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
-    public partial class BillOfMaterialsList : WebEntityList<BillOfMaterials>
-    {
-        [DataMember] public string EntityName { get; set; }
-    }
+    public partial class BillOfMaterialsList : WebEntityList<BillOfMaterials> { }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
     public partial class BusinessEntity : WebEntity
     {
         [DataMember] public int? BusinessEntityId { get; set; }
-        [DataMember] public string EntityName { get; set; }
         [DataMember] public DateTime? ModifiedDate { get; set; }
         [DataMember] public Guid? Rowguid { get; set; }
     }
@@ -149,60 +132,44 @@ namespace ElnoZaServiceTest.AdvSrv
         [DataMember] public int? AddressId { get; set; }
         [DataMember] public int? AddressTypeId { get; set; }
         [DataMember] public int? BusinessEntityId { get; set; }
-        [DataMember] public string EntityName { get; set; }
         [DataMember] public DateTime? ModifiedDate { get; set; }
         [DataMember] public Guid? Rowguid { get; set; }
     }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
-    public partial class BusinessEntityAddressList : WebEntityList<BusinessEntityAddress>
-    {
-        [DataMember] public string EntityName { get; set; }
-    }
+    public partial class BusinessEntityAddressList : WebEntityList<BusinessEntityAddress> { }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
     public partial class BusinessEntityContact : WebEntity
     {
         [DataMember] public int? BusinessEntityId { get; set; }
         [DataMember] public int? ContactTypeId { get; set; }
-        [DataMember] public string EntityName { get; set; }
         [DataMember] public DateTime? ModifiedDate { get; set; }
         [DataMember] public int? PersonId { get; set; }
         [DataMember] public Guid? Rowguid { get; set; }
     }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
-    public partial class BusinessEntityContactList : WebEntityList<BusinessEntityContact>
-    {
-        [DataMember] public string EntityName { get; set; }
-    }
+    public partial class BusinessEntityContactList : WebEntityList<BusinessEntityContact> { }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
-    public partial class BusinessEntityList : WebEntityList<BusinessEntity>
-    {
-        [DataMember] public string EntityName { get; set; }
-    }
+    public partial class BusinessEntityList : WebEntityList<BusinessEntity> { }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
     public partial class ContactType : WebEntity
     {
         [DataMember] public int? ContactTypeId { get; set; }
-        [DataMember] public string EntityName { get; set; }
         [DataMember] public DateTime? ModifiedDate { get; set; }
         [DataMember] public string Name { get; set; }
     }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
-    public partial class ContactTypeList : WebEntityList<ContactType>
-    {
-        [DataMember] public string EntityName { get; set; }
-    }
+    public partial class ContactTypeList : WebEntityList<ContactType> { }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
     public partial class CountryRegion : WebEntity
     {
         [DataMember] public string CountryRegionCode { get; set; }
-        [DataMember] public string EntityName { get; set; }
         [DataMember] public DateTime? ModifiedDate { get; set; }
         [DataMember] public string Name { get; set; }
     }
@@ -212,21 +179,14 @@ namespace ElnoZaServiceTest.AdvSrv
     {
         [DataMember] public string CountryRegionCode { get; set; }
         [DataMember] public string CurrencyCode { get; set; }
-        [DataMember] public string EntityName { get; set; }
         [DataMember] public DateTime? ModifiedDate { get; set; }
     }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
-    public partial class CountryRegionCurrencyList : WebEntityList<CountryRegionCurrency>
-    {
-        [DataMember] public string EntityName { get; set; }
-    }
+    public partial class CountryRegionCurrencyList : WebEntityList<CountryRegionCurrency> { }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
-    public partial class CountryRegionList : WebEntityList<CountryRegion>
-    {
-        [DataMember] public string EntityName { get; set; }
-    }
+    public partial class CountryRegionList : WebEntityList<CountryRegion> { }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
     public partial class CreditCard : WebEntity
@@ -234,47 +194,35 @@ namespace ElnoZaServiceTest.AdvSrv
         [DataMember] public string CardNumber { get; set; }
         [DataMember] public string CardType { get; set; }
         [DataMember] public int? CreditCardId { get; set; }
-        [DataMember] public string EntityName { get; set; }
         [DataMember] public byte? ExpMonth { get; set; }
         [DataMember] public short? ExpYear { get; set; }
         [DataMember] public DateTime? ModifiedDate { get; set; }
     }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
-    public partial class CreditCardList : WebEntityList<CreditCard>
-    {
-        [DataMember] public string EntityName { get; set; }
-    }
+    public partial class CreditCardList : WebEntityList<CreditCard> { }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
     public partial class Culture : WebEntity
     {
         [DataMember] public string CultureId { get; set; }
-        [DataMember] public string EntityName { get; set; }
         [DataMember] public DateTime? ModifiedDate { get; set; }
         [DataMember] public string Name { get; set; }
     }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
-    public partial class CultureList : WebEntityList<Culture>
-    {
-        [DataMember] public string EntityName { get; set; }
-    }
+    public partial class CultureList : WebEntityList<Culture> { }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
     public partial class Currency : WebEntity
     {
         [DataMember] public string CurrencyCode { get; set; }
-        [DataMember] public string EntityName { get; set; }
         [DataMember] public DateTime? ModifiedDate { get; set; }
         [DataMember] public string Name { get; set; }
     }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
-    public partial class CurrencyList : WebEntityList<Currency>
-    {
-        [DataMember] public string EntityName { get; set; }
-    }
+    public partial class CurrencyList : WebEntityList<Currency> { }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
     public partial class CurrencyRate : WebEntity
@@ -283,24 +231,19 @@ namespace ElnoZaServiceTest.AdvSrv
         [DataMember] public DateTime? CurrencyRateDate { get; set; }
         [DataMember] public int? CurrencyRateId { get; set; }
         [DataMember] public decimal? EndOfDayRate { get; set; }
-        [DataMember] public string EntityName { get; set; }
         [DataMember] public string FromCurrencyCode { get; set; }
         [DataMember] public DateTime? ModifiedDate { get; set; }
         [DataMember] public string ToCurrencyCode { get; set; }
     }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
-    public partial class CurrencyRateList : WebEntityList<CurrencyRate>
-    {
-        [DataMember] public string EntityName { get; set; }
-    }
+    public partial class CurrencyRateList : WebEntityList<CurrencyRate> { }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
     public partial class Customer : WebEntity
     {
         [DataMember] public string AccountNumber { get; set; }
         [DataMember] public int? CustomerId { get; set; }
-        [DataMember] public string EntityName { get; set; }
         [DataMember] public DateTime? ModifiedDate { get; set; }
         [DataMember] public int? PersonId { get; set; }
         [DataMember] public Guid? Rowguid { get; set; }
@@ -309,17 +252,13 @@ namespace ElnoZaServiceTest.AdvSrv
     }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
-    public partial class CustomerList : WebEntityList<Customer>
-    {
-        [DataMember] public string EntityName { get; set; }
-    }
+    public partial class CustomerList : WebEntityList<Customer> { }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
     public partial class DatabaseLog : WebEntity
     {
         [DataMember] public int? DatabaseLogId { get; set; }
         [DataMember] public string DatabaseUser { get; set; }
-        [DataMember] public string EntityName { get; set; }
         [DataMember] public string Event { get; set; }
         [DataMember] public string Object { get; set; }
         [DataMember] public DateTime? PostTime { get; set; }
@@ -329,26 +268,19 @@ namespace ElnoZaServiceTest.AdvSrv
     }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
-    public partial class DatabaseLogList : WebEntityList<DatabaseLog>
-    {
-        [DataMember] public string EntityName { get; set; }
-    }
+    public partial class DatabaseLogList : WebEntityList<DatabaseLog> { }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
     public partial class Department : WebEntity
     {
         [DataMember] public short? DepartmentId { get; set; }
-        [DataMember] public string EntityName { get; set; }
         [DataMember] public string GroupName { get; set; }
         [DataMember] public DateTime? ModifiedDate { get; set; }
         [DataMember] public string Name { get; set; }
     }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
-    public partial class DepartmentList : WebEntityList<Department>
-    {
-        [DataMember] public string EntityName { get; set; }
-    }
+    public partial class DepartmentList : WebEntityList<Department> { }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
     public partial class Document : WebEntity
@@ -358,7 +290,6 @@ namespace ElnoZaServiceTest.AdvSrv
         [DataMember] public string DocumentNode { get; set; }
         [DataMember] public byte[] DocumentProp { get; set; }
         [DataMember] public string DocumentSummary { get; set; }
-        [DataMember] public string EntityName { get; set; }
         [DataMember] public string FileExtension { get; set; }
         [DataMember] public string FileName { get; set; }
         [DataMember] public bool? FolderFlag { get; set; }
@@ -371,10 +302,7 @@ namespace ElnoZaServiceTest.AdvSrv
     }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
-    public partial class DocumentList : WebEntityList<Document>
-    {
-        [DataMember] public string EntityName { get; set; }
-    }
+    public partial class DocumentList : WebEntityList<Document> { }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
     public partial class EmailAddress : WebEntity
@@ -382,16 +310,12 @@ namespace ElnoZaServiceTest.AdvSrv
         [DataMember] public int? BusinessEntityId { get; set; }
         [DataMember] public int? EmailAddressId { get; set; }
         [DataMember] public string EmailAddressProp { get; set; }
-        [DataMember] public string EntityName { get; set; }
         [DataMember] public DateTime? ModifiedDate { get; set; }
         [DataMember] public Guid? Rowguid { get; set; }
     }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
-    public partial class EmailAddressList : WebEntityList<EmailAddress>
-    {
-        [DataMember] public string EntityName { get; set; }
-    }
+    public partial class EmailAddressList : WebEntityList<EmailAddress> { }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
     public partial class Employee : WebEntity
@@ -399,7 +323,6 @@ namespace ElnoZaServiceTest.AdvSrv
         [DataMember] public DateTime? BirthDate { get; set; }
         [DataMember] public int? BusinessEntityId { get; set; }
         [DataMember] public bool? CurrentFlag { get; set; }
-        [DataMember] public string EntityName { get; set; }
         [DataMember] public string Gender { get; set; }
         [DataMember] public DateTime? HireDate { get; set; }
         [DataMember] public string JobTitle { get; set; }
@@ -421,29 +344,21 @@ namespace ElnoZaServiceTest.AdvSrv
         [DataMember] public int? BusinessEntityId { get; set; }
         [DataMember] public short? DepartmentId { get; set; }
         [DataMember] public DateTime? EndDate { get; set; }
-        [DataMember] public string EntityName { get; set; }
         [DataMember] public DateTime? ModifiedDate { get; set; }
         [DataMember] public byte? ShiftId { get; set; }
         [DataMember] public DateTime? StartDate { get; set; }
     }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
-    public partial class EmployeeDepartmentHistoryList : WebEntityList<EmployeeDepartmentHistory>
-    {
-        [DataMember] public string EntityName { get; set; }
-    }
+    public partial class EmployeeDepartmentHistoryList : WebEntityList<EmployeeDepartmentHistory> { }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
-    public partial class EmployeeList : WebEntityList<Employee>
-    {
-        [DataMember] public string EntityName { get; set; }
-    }
+    public partial class EmployeeList : WebEntityList<Employee> { }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
     public partial class EmployeePayHistory : WebEntity
     {
         [DataMember] public int? BusinessEntityId { get; set; }
-        [DataMember] public string EntityName { get; set; }
         [DataMember] public DateTime? ModifiedDate { get; set; }
         [DataMember] public byte? PayFrequency { get; set; }
         [DataMember] public decimal? Rate { get; set; }
@@ -451,15 +366,11 @@ namespace ElnoZaServiceTest.AdvSrv
     }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
-    public partial class EmployeePayHistoryList : WebEntityList<EmployeePayHistory>
-    {
-        [DataMember] public string EntityName { get; set; }
-    }
+    public partial class EmployeePayHistoryList : WebEntityList<EmployeePayHistory> { }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
     public partial class ErrorLog : WebEntity
     {
-        [DataMember] public string EntityName { get; set; }
         [DataMember] public int? ErrorLine { get; set; }
         [DataMember] public int? ErrorLogId { get; set; }
         [DataMember] public string ErrorMessage { get; set; }
@@ -472,64 +383,48 @@ namespace ElnoZaServiceTest.AdvSrv
     }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
-    public partial class ErrorLogList : WebEntityList<ErrorLog>
-    {
-        [DataMember] public string EntityName { get; set; }
-    }
+    public partial class ErrorLogList : WebEntityList<ErrorLog> { }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
     public partial class Illustration : WebEntity
     {
         [DataMember] public string Diagram { get; set; }
-        [DataMember] public string EntityName { get; set; }
         [DataMember] public int? IllustrationId { get; set; }
         [DataMember] public DateTime? ModifiedDate { get; set; }
     }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
-    public partial class IllustrationList : WebEntityList<Illustration>
-    {
-        [DataMember] public string EntityName { get; set; }
-    }
+    public partial class IllustrationList : WebEntityList<Illustration> { }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
     public partial class JobCandidate : WebEntity
     {
         [DataMember] public int? BusinessEntityId { get; set; }
-        [DataMember] public string EntityName { get; set; }
         [DataMember] public int? JobCandidateId { get; set; }
         [DataMember] public DateTime? ModifiedDate { get; set; }
         [DataMember] public string Resume { get; set; }
     }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
-    public partial class JobCandidateList : WebEntityList<JobCandidate>
-    {
-        [DataMember] public string EntityName { get; set; }
-    }
+    public partial class JobCandidateList : WebEntityList<JobCandidate> { }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
     public partial class Location : WebEntity
     {
         [DataMember] public decimal? Availability { get; set; }
         [DataMember] public decimal? CostRate { get; set; }
-        [DataMember] public string EntityName { get; set; }
         [DataMember] public short? LocationId { get; set; }
         [DataMember] public DateTime? ModifiedDate { get; set; }
         [DataMember] public string Name { get; set; }
     }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
-    public partial class LocationList : WebEntityList<Location>
-    {
-        [DataMember] public string EntityName { get; set; }
-    }
+    public partial class LocationList : WebEntityList<Location> { }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
     public partial class Password : WebEntity
     {
         [DataMember] public int? BusinessEntityId { get; set; }
-        [DataMember] public string EntityName { get; set; }
         [DataMember] public DateTime? ModifiedDate { get; set; }
         [DataMember] public string PasswordHash { get; set; }
         [DataMember] public string PasswordSalt { get; set; }
@@ -537,10 +432,7 @@ namespace ElnoZaServiceTest.AdvSrv
     }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
-    public partial class PasswordList : WebEntityList<Password>
-    {
-        [DataMember] public string EntityName { get; set; }
-    }
+    public partial class PasswordList : WebEntityList<Password> { }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
     public partial class Person : WebEntity
@@ -549,7 +441,6 @@ namespace ElnoZaServiceTest.AdvSrv
         [DataMember] public int? BusinessEntityId { get; set; }
         [DataMember] public string Demographics { get; set; }
         [DataMember] public int? EmailPromotion { get; set; }
-        [DataMember] public string EntityName { get; set; }
         [DataMember] public string FirstName { get; set; }
         [DataMember] public string LastName { get; set; }
         [DataMember] public string MiddleName { get; set; }
@@ -566,52 +457,37 @@ namespace ElnoZaServiceTest.AdvSrv
     {
         [DataMember] public int? BusinessEntityId { get; set; }
         [DataMember] public int? CreditCardId { get; set; }
-        [DataMember] public string EntityName { get; set; }
         [DataMember] public DateTime? ModifiedDate { get; set; }
     }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
-    public partial class PersonCreditCardList : WebEntityList<PersonCreditCard>
-    {
-        [DataMember] public string EntityName { get; set; }
-    }
+    public partial class PersonCreditCardList : WebEntityList<PersonCreditCard> { }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
-    public partial class PersonList : WebEntityList<Person>
-    {
-        [DataMember] public string EntityName { get; set; }
-    }
+    public partial class PersonList : WebEntityList<Person> { }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
     public partial class PersonPhone : WebEntity
     {
         [DataMember] public int? BusinessEntityId { get; set; }
-        [DataMember] public string EntityName { get; set; }
         [DataMember] public DateTime? ModifiedDate { get; set; }
         [DataMember] public string PhoneNumber { get; set; }
         [DataMember] public int? PhoneNumberTypeId { get; set; }
     }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
-    public partial class PersonPhoneList : WebEntityList<PersonPhone>
-    {
-        [DataMember] public string EntityName { get; set; }
-    }
+    public partial class PersonPhoneList : WebEntityList<PersonPhone> { }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
     public partial class PhoneNumberType : WebEntity
     {
-        [DataMember] public string EntityName { get; set; }
         [DataMember] public DateTime? ModifiedDate { get; set; }
         [DataMember] public string Name { get; set; }
         [DataMember] public int? PhoneNumberTypeId { get; set; }
     }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
-    public partial class PhoneNumberTypeList : WebEntityList<PhoneNumberType>
-    {
-        [DataMember] public string EntityName { get; set; }
-    }
+    public partial class PhoneNumberTypeList : WebEntityList<PhoneNumberType> { }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
     public partial class Product : WebEntity
@@ -620,7 +496,6 @@ namespace ElnoZaServiceTest.AdvSrv
         [DataMember] public string Color { get; set; }
         [DataMember] public int? DaysToManufacture { get; set; }
         [DataMember] public DateTime? DiscontinuedDate { get; set; }
-        [DataMember] public string EntityName { get; set; }
         [DataMember] public bool? FinishedGoodsFlag { get; set; }
         [DataMember] public decimal? ListPrice { get; set; }
         [DataMember] public bool? MakeFlag { get; set; }
@@ -647,7 +522,6 @@ namespace ElnoZaServiceTest.AdvSrv
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
     public partial class ProductCategory : WebEntity
     {
-        [DataMember] public string EntityName { get; set; }
         [DataMember] public DateTime? ModifiedDate { get; set; }
         [DataMember] public string Name { get; set; }
         [DataMember] public int? ProductCategoryId { get; set; }
@@ -655,16 +529,12 @@ namespace ElnoZaServiceTest.AdvSrv
     }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
-    public partial class ProductCategoryList : WebEntityList<ProductCategory>
-    {
-        [DataMember] public string EntityName { get; set; }
-    }
+    public partial class ProductCategoryList : WebEntityList<ProductCategory> { }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
     public partial class ProductCostHistory : WebEntity
     {
         [DataMember] public DateTime? EndDate { get; set; }
-        [DataMember] public string EntityName { get; set; }
         [DataMember] public DateTime? ModifiedDate { get; set; }
         [DataMember] public int? ProductId { get; set; }
         [DataMember] public decimal? StandardCost { get; set; }
@@ -672,47 +542,35 @@ namespace ElnoZaServiceTest.AdvSrv
     }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
-    public partial class ProductCostHistoryList : WebEntityList<ProductCostHistory>
-    {
-        [DataMember] public string EntityName { get; set; }
-    }
+    public partial class ProductCostHistoryList : WebEntityList<ProductCostHistory> { }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
     public partial class ProductDescription : WebEntity
     {
         [DataMember] public string Description { get; set; }
-        [DataMember] public string EntityName { get; set; }
         [DataMember] public DateTime? ModifiedDate { get; set; }
         [DataMember] public int? ProductDescriptionId { get; set; }
         [DataMember] public Guid? Rowguid { get; set; }
     }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
-    public partial class ProductDescriptionList : WebEntityList<ProductDescription>
-    {
-        [DataMember] public string EntityName { get; set; }
-    }
+    public partial class ProductDescriptionList : WebEntityList<ProductDescription> { }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
     public partial class ProductDocument : WebEntity
     {
         [DataMember] public string DocumentNode { get; set; }
-        [DataMember] public string EntityName { get; set; }
         [DataMember] public DateTime? ModifiedDate { get; set; }
         [DataMember] public int? ProductId { get; set; }
     }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
-    public partial class ProductDocumentList : WebEntityList<ProductDocument>
-    {
-        [DataMember] public string EntityName { get; set; }
-    }
+    public partial class ProductDocumentList : WebEntityList<ProductDocument> { }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
     public partial class ProductInventory : WebEntity
     {
         [DataMember] public byte? Bin { get; set; }
-        [DataMember] public string EntityName { get; set; }
         [DataMember] public short? LocationId { get; set; }
         [DataMember] public DateTime? ModifiedDate { get; set; }
         [DataMember] public int? ProductId { get; set; }
@@ -722,22 +580,15 @@ namespace ElnoZaServiceTest.AdvSrv
     }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
-    public partial class ProductInventoryList : WebEntityList<ProductInventory>
-    {
-        [DataMember] public string EntityName { get; set; }
-    }
+    public partial class ProductInventoryList : WebEntityList<ProductInventory> { }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
-    public partial class ProductList : WebEntityList<Product>
-    {
-        [DataMember] public string EntityName { get; set; }
-    }
+    public partial class ProductList : WebEntityList<Product> { }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
     public partial class ProductListPriceHistory : WebEntity
     {
         [DataMember] public DateTime? EndDate { get; set; }
-        [DataMember] public string EntityName { get; set; }
         [DataMember] public decimal? ListPrice { get; set; }
         [DataMember] public DateTime? ModifiedDate { get; set; }
         [DataMember] public int? ProductId { get; set; }
@@ -745,16 +596,12 @@ namespace ElnoZaServiceTest.AdvSrv
     }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
-    public partial class ProductListPriceHistoryList : WebEntityList<ProductListPriceHistory>
-    {
-        [DataMember] public string EntityName { get; set; }
-    }
+    public partial class ProductListPriceHistoryList : WebEntityList<ProductListPriceHistory> { }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
     public partial class ProductModel : WebEntity
     {
         [DataMember] public string CatalogDescription { get; set; }
-        [DataMember] public string EntityName { get; set; }
         [DataMember] public string Instructions { get; set; }
         [DataMember] public DateTime? ModifiedDate { get; set; }
         [DataMember] public string Name { get; set; }
@@ -765,44 +612,32 @@ namespace ElnoZaServiceTest.AdvSrv
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
     public partial class ProductModelIllustration : WebEntity
     {
-        [DataMember] public string EntityName { get; set; }
         [DataMember] public int? IllustrationId { get; set; }
         [DataMember] public DateTime? ModifiedDate { get; set; }
         [DataMember] public int? ProductModelId { get; set; }
     }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
-    public partial class ProductModelIllustrationList : WebEntityList<ProductModelIllustration>
-    {
-        [DataMember] public string EntityName { get; set; }
-    }
+    public partial class ProductModelIllustrationList : WebEntityList<ProductModelIllustration> { }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
-    public partial class ProductModelList : WebEntityList<ProductModel>
-    {
-        [DataMember] public string EntityName { get; set; }
-    }
+    public partial class ProductModelList : WebEntityList<ProductModel> { }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
     public partial class ProductModelProductDescriptionCulture : WebEntity
     {
         [DataMember] public string CultureId { get; set; }
-        [DataMember] public string EntityName { get; set; }
         [DataMember] public DateTime? ModifiedDate { get; set; }
         [DataMember] public int? ProductDescriptionId { get; set; }
         [DataMember] public int? ProductModelId { get; set; }
     }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
-    public partial class ProductModelProductDescriptionCultureList : WebEntityList<ProductModelProductDescriptionCulture>
-    {
-        [DataMember] public string EntityName { get; set; }
-    }
+    public partial class ProductModelProductDescriptionCultureList : WebEntityList<ProductModelProductDescriptionCulture> { }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
     public partial class ProductPhoto : WebEntity
     {
-        [DataMember] public string EntityName { get; set; }
         [DataMember] public byte[] LargePhoto { get; set; }
         [DataMember] public string LargePhotoFileName { get; set; }
         [DataMember] public DateTime? ModifiedDate { get; set; }
@@ -812,15 +647,11 @@ namespace ElnoZaServiceTest.AdvSrv
     }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
-    public partial class ProductPhotoList : WebEntityList<ProductPhoto>
-    {
-        [DataMember] public string EntityName { get; set; }
-    }
+    public partial class ProductPhotoList : WebEntityList<ProductPhoto> { }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
     public partial class ProductProductPhoto : WebEntity
     {
-        [DataMember] public string EntityName { get; set; }
         [DataMember] public DateTime? ModifiedDate { get; set; }
         [DataMember] public bool? Primary { get; set; }
         [DataMember] public int? ProductId { get; set; }
@@ -828,17 +659,13 @@ namespace ElnoZaServiceTest.AdvSrv
     }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
-    public partial class ProductProductPhotoList : WebEntityList<ProductProductPhoto>
-    {
-        [DataMember] public string EntityName { get; set; }
-    }
+    public partial class ProductProductPhotoList : WebEntityList<ProductProductPhoto> { }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
     public partial class ProductReview : WebEntity
     {
         [DataMember] public string Comments { get; set; }
         [DataMember] public string EmailAddress { get; set; }
-        [DataMember] public string EntityName { get; set; }
         [DataMember] public DateTime? ModifiedDate { get; set; }
         [DataMember] public int? ProductId { get; set; }
         [DataMember] public int? ProductReviewId { get; set; }
@@ -848,15 +675,11 @@ namespace ElnoZaServiceTest.AdvSrv
     }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
-    public partial class ProductReviewList : WebEntityList<ProductReview>
-    {
-        [DataMember] public string EntityName { get; set; }
-    }
+    public partial class ProductReviewList : WebEntityList<ProductReview> { }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
     public partial class ProductSubcategory : WebEntity
     {
-        [DataMember] public string EntityName { get; set; }
         [DataMember] public DateTime? ModifiedDate { get; set; }
         [DataMember] public string Name { get; set; }
         [DataMember] public int? ProductCategoryId { get; set; }
@@ -865,17 +688,13 @@ namespace ElnoZaServiceTest.AdvSrv
     }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
-    public partial class ProductSubcategoryList : WebEntityList<ProductSubcategory>
-    {
-        [DataMember] public string EntityName { get; set; }
-    }
+    public partial class ProductSubcategoryList : WebEntityList<ProductSubcategory> { }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
     public partial class ProductVendor : WebEntity
     {
         [DataMember] public int? AverageLeadTime { get; set; }
         [DataMember] public int? BusinessEntityId { get; set; }
-        [DataMember] public string EntityName { get; set; }
         [DataMember] public decimal? LastReceiptCost { get; set; }
         [DataMember] public DateTime? LastReceiptDate { get; set; }
         [DataMember] public int? MaxOrderQty { get; set; }
@@ -888,16 +707,12 @@ namespace ElnoZaServiceTest.AdvSrv
     }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
-    public partial class ProductVendorList : WebEntityList<ProductVendor>
-    {
-        [DataMember] public string EntityName { get; set; }
-    }
+    public partial class ProductVendorList : WebEntityList<ProductVendor> { }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
     public partial class PurchaseOrderDetail : WebEntity
     {
         [DataMember] public DateTime? DueDate { get; set; }
-        [DataMember] public string EntityName { get; set; }
         [DataMember] public decimal? LineTotal { get; set; }
         [DataMember] public DateTime? ModifiedDate { get; set; }
         [DataMember] public short? OrderQty { get; set; }
@@ -911,16 +726,12 @@ namespace ElnoZaServiceTest.AdvSrv
     }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
-    public partial class PurchaseOrderDetailList : WebEntityList<PurchaseOrderDetail>
-    {
-        [DataMember] public string EntityName { get; set; }
-    }
+    public partial class PurchaseOrderDetailList : WebEntityList<PurchaseOrderDetail> { }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
     public partial class PurchaseOrderHeader : WebEntity
     {
         [DataMember] public int? EmployeeId { get; set; }
-        [DataMember(Order = 0)] public string EntityName { get; set; }
         [DataMember] public decimal? Freight { get; set; }
         [DataMember] public DateTime? ModifiedDate { get; set; }
         [DataMember] public DateTime? OrderDate { get; set; }
@@ -936,16 +747,12 @@ namespace ElnoZaServiceTest.AdvSrv
     }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
-    public partial class PurchaseOrderHeaderList : WebEntityList<PurchaseOrderHeader>
-    {
-        [DataMember(Order = 0)] public string EntityName { get; set; }
-    }
+    public partial class PurchaseOrderHeaderList : WebEntityList<PurchaseOrderHeader> { }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
     public partial class SalesOrderDetail : WebEntity
     {
         [DataMember] public string CarrierTrackingNumber { get; set; }
-        [DataMember] public string EntityName { get; set; }
         [DataMember] public decimal? LineTotal { get; set; }
         [DataMember] public DateTime? ModifiedDate { get; set; }
         [DataMember] public short? OrderQty { get; set; }
@@ -959,10 +766,7 @@ namespace ElnoZaServiceTest.AdvSrv
     }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
-    public partial class SalesOrderDetailList : WebEntityList<SalesOrderDetail>
-    {
-        [DataMember] public string EntityName { get; set; }
-    }
+    public partial class SalesOrderDetailList : WebEntityList<SalesOrderDetail> { }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
     public partial class SalesOrderHeader : WebEntity
@@ -975,7 +779,6 @@ namespace ElnoZaServiceTest.AdvSrv
         [DataMember] public int? CurrencyRateId { get; set; }
         [DataMember] public int? CustomerId { get; set; }
         [DataMember] public DateTime? DueDate { get; set; }
-        [DataMember] public string EntityName { get; set; }
         [DataMember] public decimal? Freight { get; set; }
         [DataMember] public DateTime? ModifiedDate { get; set; }
         [DataMember] public bool? OnlineOrderFlag { get; set; }
@@ -997,25 +800,18 @@ namespace ElnoZaServiceTest.AdvSrv
     }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
-    public partial class SalesOrderHeaderList : WebEntityList<SalesOrderHeader>
-    {
-        [DataMember] public string EntityName { get; set; }
-    }
+    public partial class SalesOrderHeaderList : WebEntityList<SalesOrderHeader> { }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
     public partial class SalesOrderHeaderSalesReason : WebEntity
     {
-        [DataMember] public string EntityName { get; set; }
         [DataMember] public DateTime? ModifiedDate { get; set; }
         [DataMember] public int? SalesOrderId { get; set; }
         [DataMember] public int? SalesReasonId { get; set; }
     }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
-    public partial class SalesOrderHeaderSalesReasonList : WebEntityList<SalesOrderHeaderSalesReason>
-    {
-        [DataMember] public string EntityName { get; set; }
-    }
+    public partial class SalesOrderHeaderSalesReasonList : WebEntityList<SalesOrderHeaderSalesReason> { }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
     public partial class SalesPerson : WebEntity
@@ -1023,7 +819,6 @@ namespace ElnoZaServiceTest.AdvSrv
         [DataMember] public decimal? Bonus { get; set; }
         [DataMember] public int? BusinessEntityId { get; set; }
         [DataMember] public decimal? CommissionPct { get; set; }
-        [DataMember] public string EntityName { get; set; }
         [DataMember] public DateTime? ModifiedDate { get; set; }
         [DataMember] public Guid? Rowguid { get; set; }
         [DataMember] public decimal? SalesLastYear { get; set; }
@@ -1033,16 +828,12 @@ namespace ElnoZaServiceTest.AdvSrv
     }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
-    public partial class SalesPersonList : WebEntityList<SalesPerson>
-    {
-        [DataMember] public string EntityName { get; set; }
-    }
+    public partial class SalesPersonList : WebEntityList<SalesPerson> { }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
     public partial class SalesPersonQuotaHistory : WebEntity
     {
         [DataMember] public int? BusinessEntityId { get; set; }
-        [DataMember] public string EntityName { get; set; }
         [DataMember] public DateTime? ModifiedDate { get; set; }
         [DataMember] public DateTime? QuotaDate { get; set; }
         [DataMember] public Guid? Rowguid { get; set; }
@@ -1050,15 +841,11 @@ namespace ElnoZaServiceTest.AdvSrv
     }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
-    public partial class SalesPersonQuotaHistoryList : WebEntityList<SalesPersonQuotaHistory>
-    {
-        [DataMember] public string EntityName { get; set; }
-    }
+    public partial class SalesPersonQuotaHistoryList : WebEntityList<SalesPersonQuotaHistory> { }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
     public partial class SalesReason : WebEntity
     {
-        [DataMember] public string EntityName { get; set; }
         [DataMember] public DateTime? ModifiedDate { get; set; }
         [DataMember] public string Name { get; set; }
         [DataMember] public string ReasonType { get; set; }
@@ -1066,15 +853,11 @@ namespace ElnoZaServiceTest.AdvSrv
     }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
-    public partial class SalesReasonList : WebEntityList<SalesReason>
-    {
-        [DataMember] public string EntityName { get; set; }
-    }
+    public partial class SalesReasonList : WebEntityList<SalesReason> { }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
     public partial class SalesTaxRate : WebEntity
     {
-        [DataMember] public string EntityName { get; set; }
         [DataMember] public DateTime? ModifiedDate { get; set; }
         [DataMember] public string Name { get; set; }
         [DataMember] public Guid? Rowguid { get; set; }
@@ -1085,10 +868,7 @@ namespace ElnoZaServiceTest.AdvSrv
     }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
-    public partial class SalesTaxRateList : WebEntityList<SalesTaxRate>
-    {
-        [DataMember] public string EntityName { get; set; }
-    }
+    public partial class SalesTaxRateList : WebEntityList<SalesTaxRate> { }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
     public partial class SalesTerritory : WebEntity
@@ -1096,7 +876,6 @@ namespace ElnoZaServiceTest.AdvSrv
         [DataMember] public decimal? CostLastYear { get; set; }
         [DataMember] public decimal? CostYtd { get; set; }
         [DataMember] public string CountryRegionCode { get; set; }
-        [DataMember] public string EntityName { get; set; }
         [DataMember] public string Group { get; set; }
         [DataMember] public DateTime? ModifiedDate { get; set; }
         [DataMember] public string Name { get; set; }
@@ -1111,7 +890,6 @@ namespace ElnoZaServiceTest.AdvSrv
     {
         [DataMember] public int? BusinessEntityId { get; set; }
         [DataMember] public DateTime? EndDate { get; set; }
-        [DataMember] public string EntityName { get; set; }
         [DataMember] public DateTime? ModifiedDate { get; set; }
         [DataMember] public Guid? Rowguid { get; set; }
         [DataMember] public DateTime? StartDate { get; set; }
@@ -1119,37 +897,26 @@ namespace ElnoZaServiceTest.AdvSrv
     }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
-    public partial class SalesTerritoryHistoryList : WebEntityList<SalesTerritoryHistory>
-    {
-        [DataMember] public string EntityName { get; set; }
-    }
+    public partial class SalesTerritoryHistoryList : WebEntityList<SalesTerritoryHistory> { }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
-    public partial class SalesTerritoryList : WebEntityList<SalesTerritory>
-    {
-        [DataMember] public string EntityName { get; set; }
-    }
+    public partial class SalesTerritoryList : WebEntityList<SalesTerritory> { }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
     public partial class ScrapReason : WebEntity
     {
-        [DataMember] public string EntityName { get; set; }
         [DataMember] public DateTime? ModifiedDate { get; set; }
         [DataMember] public string Name { get; set; }
         [DataMember] public short? ScrapReasonId { get; set; }
     }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
-    public partial class ScrapReasonList : WebEntityList<ScrapReason>
-    {
-        [DataMember] public string EntityName { get; set; }
-    }
+    public partial class ScrapReasonList : WebEntityList<ScrapReason> { }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
     public partial class Shift : WebEntity
     {
         [DataMember] public TimeSpan? EndTime { get; set; }
-        [DataMember] public string EntityName { get; set; }
         [DataMember] public DateTime? ModifiedDate { get; set; }
         [DataMember] public string Name { get; set; }
         [DataMember] public byte? ShiftId { get; set; }
@@ -1157,15 +924,11 @@ namespace ElnoZaServiceTest.AdvSrv
     }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
-    public partial class ShiftList : WebEntityList<Shift>
-    {
-        [DataMember] public string EntityName { get; set; }
-    }
+    public partial class ShiftList : WebEntityList<Shift> { }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
     public partial class ShipMethod : WebEntity
     {
-        [DataMember] public string EntityName { get; set; }
         [DataMember] public DateTime? ModifiedDate { get; set; }
         [DataMember] public string Name { get; set; }
         [DataMember] public Guid? Rowguid { get; set; }
@@ -1175,16 +938,12 @@ namespace ElnoZaServiceTest.AdvSrv
     }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
-    public partial class ShipMethodList : WebEntityList<ShipMethod>
-    {
-        [DataMember] public string EntityName { get; set; }
-    }
+    public partial class ShipMethodList : WebEntityList<ShipMethod> { }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
     public partial class ShoppingCartItem : WebEntity
     {
         [DataMember] public DateTime? DateCreated { get; set; }
-        [DataMember] public string EntityName { get; set; }
         [DataMember] public DateTime? ModifiedDate { get; set; }
         [DataMember] public int? ProductId { get; set; }
         [DataMember] public int? Quantity { get; set; }
@@ -1193,10 +952,7 @@ namespace ElnoZaServiceTest.AdvSrv
     }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
-    public partial class ShoppingCartItemList : WebEntityList<ShoppingCartItem>
-    {
-        [DataMember] public string EntityName { get; set; }
-    }
+    public partial class ShoppingCartItemList : WebEntityList<ShoppingCartItem> { }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
     public partial class SpecialOffer : WebEntity
@@ -1205,7 +961,6 @@ namespace ElnoZaServiceTest.AdvSrv
         [DataMember] public string Description { get; set; }
         [DataMember] public decimal? DiscountPct { get; set; }
         [DataMember] public DateTime? EndDate { get; set; }
-        [DataMember] public string EntityName { get; set; }
         [DataMember] public int? MaxQty { get; set; }
         [DataMember] public int? MinQty { get; set; }
         [DataMember] public DateTime? ModifiedDate { get; set; }
@@ -1216,15 +971,11 @@ namespace ElnoZaServiceTest.AdvSrv
     }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
-    public partial class SpecialOfferList : WebEntityList<SpecialOffer>
-    {
-        [DataMember] public string EntityName { get; set; }
-    }
+    public partial class SpecialOfferList : WebEntityList<SpecialOffer> { }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
     public partial class SpecialOfferProduct : WebEntity
     {
-        [DataMember] public string EntityName { get; set; }
         [DataMember] public DateTime? ModifiedDate { get; set; }
         [DataMember] public int? ProductId { get; set; }
         [DataMember] public Guid? Rowguid { get; set; }
@@ -1232,16 +983,12 @@ namespace ElnoZaServiceTest.AdvSrv
     }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
-    public partial class SpecialOfferProductList : WebEntityList<SpecialOfferProduct>
-    {
-        [DataMember] public string EntityName { get; set; }
-    }
+    public partial class SpecialOfferProductList : WebEntityList<SpecialOfferProduct> { }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
     public partial class StateProvince : WebEntity
     {
         [DataMember] public string CountryRegionCode { get; set; }
-        [DataMember] public string EntityName { get; set; }
         [DataMember] public bool? IsOnlyStateProvinceFlag { get; set; }
         [DataMember] public DateTime? ModifiedDate { get; set; }
         [DataMember] public string Name { get; set; }
@@ -1252,17 +999,13 @@ namespace ElnoZaServiceTest.AdvSrv
     }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
-    public partial class StateProvinceList : WebEntityList<StateProvince>
-    {
-        [DataMember] public string EntityName { get; set; }
-    }
+    public partial class StateProvinceList : WebEntityList<StateProvince> { }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
     public partial class Store : WebEntity
     {
         [DataMember] public int? BusinessEntityId { get; set; }
         [DataMember] public string Demographics { get; set; }
-        [DataMember] public string EntityName { get; set; }
         [DataMember] public DateTime? ModifiedDate { get; set; }
         [DataMember] public string Name { get; set; }
         [DataMember] public Guid? Rowguid { get; set; }
@@ -1270,16 +1013,12 @@ namespace ElnoZaServiceTest.AdvSrv
     }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
-    public partial class StoreList : WebEntityList<Store>
-    {
-        [DataMember] public string EntityName { get; set; }
-    }
+    public partial class StoreList : WebEntityList<Store> { }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
     public partial class TransactionHistory : WebEntity
     {
         [DataMember] public decimal? ActualCost { get; set; }
-        [DataMember] public string EntityName { get; set; }
         [DataMember] public DateTime? ModifiedDate { get; set; }
         [DataMember] public int? ProductId { get; set; }
         [DataMember] public int? Quantity { get; set; }
@@ -1294,7 +1033,6 @@ namespace ElnoZaServiceTest.AdvSrv
     public partial class TransactionHistoryArchive : WebEntity
     {
         [DataMember] public decimal? ActualCost { get; set; }
-        [DataMember] public string EntityName { get; set; }
         [DataMember] public DateTime? ModifiedDate { get; set; }
         [DataMember] public int? ProductId { get; set; }
         [DataMember] public int? Quantity { get; set; }
@@ -1306,31 +1044,21 @@ namespace ElnoZaServiceTest.AdvSrv
     }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
-    public partial class TransactionHistoryArchiveList : WebEntityList<TransactionHistoryArchive>
-    {
-        [DataMember] public string EntityName { get; set; }
-    }
+    public partial class TransactionHistoryArchiveList : WebEntityList<TransactionHistoryArchive> { }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
-    public partial class TransactionHistoryList : WebEntityList<TransactionHistory>
-    {
-        [DataMember] public string EntityName { get; set; }
-    }
+    public partial class TransactionHistoryList : WebEntityList<TransactionHistory> { }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
     public partial class UnitMeasure : WebEntity
     {
-        [DataMember] public string EntityName { get; set; }
         [DataMember] public DateTime? ModifiedDate { get; set; }
         [DataMember] public string Name { get; set; }
         [DataMember] public string UnitMeasureCode { get; set; }
     }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
-    public partial class UnitMeasureList : WebEntityList<UnitMeasure>
-    {
-        [DataMember] public string EntityName { get; set; }
-    }
+    public partial class UnitMeasureList : WebEntityList<UnitMeasure> { }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
     public partial class Vendor : WebEntity
@@ -1339,7 +1067,6 @@ namespace ElnoZaServiceTest.AdvSrv
         [DataMember] public bool? ActiveFlag { get; set; }
         [DataMember] public int? BusinessEntityId { get; set; }
         [DataMember] public byte? CreditRating { get; set; }
-        [DataMember] public string EntityName { get; set; }
         [DataMember] public DateTime? ModifiedDate { get; set; }
         [DataMember] public string Name { get; set; }
         [DataMember] public bool? PreferredVendorStatus { get; set; }
@@ -1347,17 +1074,13 @@ namespace ElnoZaServiceTest.AdvSrv
     }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
-    public partial class VendorList : WebEntityList<Vendor>
-    {
-        [DataMember] public string EntityName { get; set; }
-    }
+    public partial class VendorList : WebEntityList<Vendor> { }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
     public partial class WorkOrder : WebEntity
     {
         [DataMember] public DateTime? DueDate { get; set; }
         [DataMember] public DateTime? EndDate { get; set; }
-        [DataMember] public string EntityName { get; set; }
         [DataMember] public DateTime? ModifiedDate { get; set; }
         [DataMember] public int? OrderQty { get; set; }
         [DataMember] public int? ProductId { get; set; }
@@ -1369,10 +1092,7 @@ namespace ElnoZaServiceTest.AdvSrv
     }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
-    public partial class WorkOrderList : WebEntityList<WorkOrder>
-    {
-        [DataMember] public string EntityName { get; set; }
-    }
+    public partial class WorkOrderList : WebEntityList<WorkOrder> { }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
     public partial class WorkOrderRouting : WebEntity
@@ -1381,7 +1101,6 @@ namespace ElnoZaServiceTest.AdvSrv
         [DataMember] public DateTime? ActualEndDate { get; set; }
         [DataMember] public decimal? ActualResourceHrs { get; set; }
         [DataMember] public DateTime? ActualStartDate { get; set; }
-        [DataMember] public string EntityName { get; set; }
         [DataMember] public short? LocationId { get; set; }
         [DataMember] public DateTime? ModifiedDate { get; set; }
         [DataMember] public short? OperationSequence { get; set; }
@@ -1393,8 +1112,5 @@ namespace ElnoZaServiceTest.AdvSrv
     }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ElnoZa")]
-    public partial class WorkOrderRoutingList : WebEntityList<WorkOrderRouting>
-    {
-        [DataMember] public string EntityName { get; set; }
-    }
+    public partial class WorkOrderRoutingList : WebEntityList<WorkOrderRouting> { }
 }

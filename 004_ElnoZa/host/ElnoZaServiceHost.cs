@@ -10,7 +10,7 @@ namespace ElnoZa
     /// Does the web server's part for ElnoZaService: serves it over BasicHttpBinding at the address
     /// of the setting ElnoZaService.Address, on the database of the connection string Zalvalin.
     /// </summary>
-    public static class Program
+    public static class ElnoZaServiceHost
     {
         public static int Main(string[] args)
         {

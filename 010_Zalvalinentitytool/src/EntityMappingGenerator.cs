@@ -34,7 +34,7 @@ namespace Zalvalin.entity.tool
                     // return a column entry; FirstOrDefault takes whichever comes first in sorted
                     // order.
                     var metaDataSchmema = metadata.Items.Where(x => String.Compare(x.TableName, table.Name, true) == 0 &&
-                                                                      String.Compare(x.TableSchema, table.TABLE_SCHEMA, true) == 0).FirstOrDefault();
+                                                                      String.Compare(x.TableSchema, table.TABLE_SCHEMA ?? "dbo", true) == 0).FirstOrDefault();
                     if (metaDataSchmema != null)
                     {
                         entityMap.Name = metaDataSchmema.ClassName;
@@ -72,7 +72,7 @@ namespace Zalvalin.entity.tool
                         // Without a ColumnName on the left, this matches the column with the same
                         // name, case ignored.
                         var metaDataProperty = metadata.Items.Where(x => String.Compare(x.TableName, table.Name, true) == 0 &&
-                                                      String.Compare(x.TableSchema, table.TABLE_SCHEMA, true) == 0 &&
+                                                      String.Compare(x.TableSchema, table.TABLE_SCHEMA ?? "dbo", true) == 0 &&
                                                       String.Compare(x.ColumnName, column.Name, true) == 0).FirstOrDefault();
                         if (metaDataProperty != null)
                         {
@@ -287,7 +287,7 @@ namespace Zalvalin.entity.tool
                         MetaData metaDataTable = new MetaData()
                         {
                             TableName = table.Name,
-                            TableSchema = table.TABLE_SCHEMA,
+                            TableSchema = table.TABLE_SCHEMA ?? "dbo",
                             DatabaseId = Program.DatabaseId,
                             ClassName = MappingContainer.ConvertToName(table),
                             FileName = MappingContainer.ConvertToName(table),

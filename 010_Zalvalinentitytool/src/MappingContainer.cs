@@ -70,7 +70,7 @@ namespace Zalvalin.entity.tool
         public static string ConvertToName(string tableName, bool isTable = false)
         {
             string convName = "";
-            var umlaute = new string[] { "ä", "ae", "ü", "ue", "ö", "oe", "Ä", "Ae", "Ü", "Ue", "Ö", "Oe", "ß", "Ss" };
+            var umlaute = new string[] { "ä", "ae", "ü", "ue", "ö", "oe", "Ä", "Ae", "Ü", "Ue", "Ö", "Oe", "ß", "ss" };
             var noOString = tableName;
             for (int i = 0; i < umlaute.Length; i += 2)
             {

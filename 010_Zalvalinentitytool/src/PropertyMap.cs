@@ -155,21 +155,21 @@ namespace Zalvalin.entity.tool
                 Zeichen.Eq(column.DATA_TYPE, "nvarchar") ||
                 Zeichen.Eq(column.DATA_TYPE, "varchar") ||
                 Zeichen.Eq(column.DATA_TYPE, "char") ||
-                Zeichen.Eq(column.DATA_TYPE, "nchar"))
+                Zeichen.IsEntry(column.DATA_TYPE, "nchar,bpchar"))
                 dataType = "string";
-            else if (Zeichen.IsEntry(column.DATA_TYPE, "int,integer"))
+            else if (Zeichen.IsEntry(column.DATA_TYPE, "int,integer,int4"))
                 dataType = "int?";
-            else if (Zeichen.Eq(column.DATA_TYPE, "bigint"))
+            else if (Zeichen.IsEntry(column.DATA_TYPE, "bigint,int8"))
                 dataType = "long?";
             else if (Zeichen.Eq(column.DATA_TYPE, "tinyint"))
                 dataType = "byte?";
-            else if (Zeichen.Eq(column.DATA_TYPE, "smallint"))
+            else if (Zeichen.IsEntry(column.DATA_TYPE, "smallint,int2"))
                 dataType = "short?";
-            else if (Zeichen.Eq(column.DATA_TYPE, "bit"))
+            else if (Zeichen.IsEntry(column.DATA_TYPE, "bit,bool"))
                 dataType = "bool?";
-            else if (Zeichen.Eq(column.DATA_TYPE, "float"))
+            else if (Zeichen.IsEntry(column.DATA_TYPE, "float,float8"))
                 dataType = "double?";
-            else if (Zeichen.Eq(column.DATA_TYPE, "real"))
+            else if (Zeichen.IsEntry(column.DATA_TYPE, "real,float4"))
                 dataType = "float?";
             else if (Zeichen.Eq(column.DATA_TYPE, "money"))
                 dataType = "decimal?";
@@ -180,7 +180,7 @@ namespace Zalvalin.entity.tool
             else if (Zeichen.Eq(column.DATA_TYPE, "decimal"))
                 dataType = "decimal?";
 
-            else if (Zeichen.Eq(column.DATA_TYPE, "datetime"))
+            else if (Zeichen.IsEntry(column.DATA_TYPE, "datetime,timestamptz"))
                 dataType = "DateTime?";
             else if (Zeichen.Eq(column.DATA_TYPE, "smalldatetime"))
                 dataType = "DateTime?";
@@ -189,7 +189,7 @@ namespace Zalvalin.entity.tool
             else if (Zeichen.Eq(column.DATA_TYPE, "date"))
                 dataType = "DateTime?";
 
-            else if (Zeichen.Eq(column.DATA_TYPE, "uniqueidentifier"))
+            else if (Zeichen.IsEntry(column.DATA_TYPE, "uniqueidentifier,uuid"))
                 dataType = "Guid?";
             else if (Zeichen.Eq(column.DATA_TYPE, "image"))
                 dataType = "byte[]";
@@ -203,7 +203,7 @@ namespace Zalvalin.entity.tool
                 dataType = "string";
             else if (Zeichen.Eq(column.DATA_TYPE, "hierarchyid"))
                 dataType = "string";
-            else if (Zeichen.Eq(column.DATA_TYPE, "varbinary"))
+            else if (Zeichen.IsEntry(column.DATA_TYPE, "varbinary,bytea"))
                 dataType = "byte[]";
             else if (Zeichen.Eq(column.DATA_TYPE, "timestamp"))
                 dataType = "byte[]";

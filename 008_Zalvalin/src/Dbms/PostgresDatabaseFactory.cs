@@ -53,11 +53,12 @@ namespace Zalvalin.Dbms
 			Contents["PrimaryKeyColumns"] = Contents["IndexColumns"];
 			}
 
-			// Every row that has TABLE_SCHEMA gets null in it, so that tables are not told apart
-			// by schema.
+			// Every row that has TABLE_SCHEMA (or, for a foreign key, FOREIGN_TABLE_SCHEMA) gets null
+			// in it, so that tables are not told apart by schema.
 			foreach(SqlRowReader rr in this.Contents.Values) {
 				foreach(SqlRow r in rr) {
 					if(r.ContainsKey("TABLE_SCHEMA"))	r["TABLE_SCHEMA"]=null;
+					if(r.ContainsKey("FOREIGN_TABLE_SCHEMA"))	r["FOREIGN_TABLE_SCHEMA"]=null;
 				}
 			}
 			SqlRowReader identityColumns = Contents["IdentityColumns"];

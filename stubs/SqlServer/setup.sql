@@ -23,6 +23,13 @@ SELECT c.relname::varchar(128) AS name,
    AND n.nspname NOT LIKE 'pg_temp%'
    AND n.nspname NOT LIKE 'pg_toast_temp%';
 
+-- sys.databases: the server's databases, as the DBMS form lists them.
+CREATE OR REPLACE VIEW sys.databases AS
+SELECT d.datname::varchar(128) AS name,
+       d.oid::integer AS database_id
+  FROM pg_catalog.pg_database d
+ WHERE NOT d.datistemplate;
+
 -- IIF(condition, true value, false value); the engine writes IIF( as sys.iif(.
 CREATE OR REPLACE FUNCTION sys.iif(condition boolean, true_value anyelement, false_value anyelement)
 RETURNS anyelement LANGUAGE sql IMMUTABLE

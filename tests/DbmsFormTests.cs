@@ -254,6 +254,29 @@ CREATE TABLE orders (id int CONSTRAINT pk_orders PRIMARY KEY, customer_id int CO
             Assert.Equal(new[] { "customer" }, Tables(target));
         }
 
+        [Fact]
+        public void AnzeigenOpensTheFileInNotepad()
+        {
+            // A notepad.exe on the PATH that writes down what it was given.
+            string bin = Temp("bin");
+            Directory.CreateDirectory(bin);
+            File.WriteAllText(Path.Combine(bin, "notepad.exe"), "#!/bin/sh\nprintf '%s|' \"$@\" > \"" + Temp("shown") + "\"\n");
+            System.Diagnostics.Process.Start("chmod", "+x \"" + Path.Combine(bin, "notepad.exe") + "\"").WaitForExit();
+            string path = Environment.GetEnvironmentVariable("PATH");
+            Environment.SetEnvironmentVariable("PATH", bin + ":" + path);
+            try
+            {
+                _form.SqlScriptFile = Temp("my script.sql");
+                Assert.Equal(0, Answering(() => Field<Button>("cmdViewSqlScriptFile").PerformClick()));
+                for (int i = 0; i < 100 && !File.Exists(Temp("shown")); i++) System.Threading.Thread.Sleep(50);
+                Assert.Equal(Temp("my script.sql") + "|", File.ReadAllText(Temp("shown")));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PATH", path);
+            }
+        }
+
         private class IgnoringForm : DbmsForm
         {
             public override void OnError(RdbmsController sender, RdbmsActionEventArgs e)

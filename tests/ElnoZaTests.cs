@@ -162,7 +162,7 @@ namespace Zalvalin.Tests
         [Fact]
         public void EveryFactoryReadsItsTableOfTheSchema()
         {
-            foreach (var property in typeof(AdvEntityManager).GetProperties().Where(p => p.Name.EndsWith("Factory")))
+            foreach (var property in typeof(AdvEntityManager).GetProperties().Where(p => p.Name.EndsWith("Factory") && typeof(IWebEntityFactory).IsAssignableFrom(p.PropertyType)))
             {
                 object factory = property.GetValue(m);
                 var list = factory.GetType().GetMethod("GetEntities", new[] { typeof(SqlWhereClause) }).Invoke(factory, new object[] { new SqlWhereClause() });

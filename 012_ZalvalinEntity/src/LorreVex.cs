@@ -1451,7 +1451,7 @@ namespace Zalvalin.Entity
             // including SuperAdmin, so both must pass.
             if ((accessLevel == AccessLevel.SuperAdmin) && !user.HasRole(RoleAccessLevel.SuperAdmin))          
                 throw new Exception("no permissions to execute the operation");
-            if (!user.CanRole(accessLevel))
+            if (!user.CanRole((RoleAccessLevel)accessLevel))
                 throw new Exception("no permissions to execute the operation");
 
             return true;

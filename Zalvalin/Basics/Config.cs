@@ -27,5 +27,10 @@ namespace Zalvalin.Basics
         }
 
         public DataConnection DataConnection { get; set; }
+
+        /// <summary>The program's own settings, from appSettings (see ConfigSettings.cs).</summary>
+        public ConfigSettings Settings { get; set; } = new ConfigSettings();
+        public ConfigEmails Emails { get; set; } = new ConfigEmails();
+        public ConfigFolders Folders { get; set; } = new ConfigFolders();
     }
 }

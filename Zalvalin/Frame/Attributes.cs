@@ -6,7 +6,7 @@ namespace Zalvalin.Frame
     [AttributeUsage(AttributeTargets.Property)]
     public class FieldGroupAttribute : Attribute
     {
-        public FieldGroupAttribute(string fieldGroup = "") { FieldGroup = fieldGroup; }
+        public FieldGroupAttribute(string groupName = "") { FieldGroup = groupName; }
         public string FieldGroup { get; private set; }
     }
 

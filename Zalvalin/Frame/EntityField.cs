@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace Zalvalin.Frame
 {
@@ -25,6 +26,76 @@ namespace Zalvalin.Frame
 
         /// <summary>The place in which the factory registered the field.</summary>
         public int Order { get; set; }
+
+        #region How a form shows the field (set by the factory's DesignEntityField)
+
+        private string _title;
+
+        /// <summary>The caption; the name until set (the manager translates it then).</summary>
+        public string Title
+        {
+            get { return _title ?? Name; }
+            set { _title = value; }
+        }
+
+        public string GroupTitle { get; set; }
+        public bool Visible { get; set; } = true;
+        public bool ReadOnly { get; set; }
+        public EditType EditType { get; set; }
+        /// <summary>A named editor beyond EditType ("Password").</summary>
+        public string EditTypeName { get; set; }
+        /// <summary>The place among the fields shown; 0 keeps the registered order.</summary>
+        public int FieldOrder { get; set; }
+
+        private List<SelectionValue> _selectionValues;
+
+        /// <summary>The entries of a combo or choice box, in the order added.</summary>
+        public List<SelectionValue> SelectionValues
+        {
+            get { return _selectionValues ?? (_selectionValues = new List<SelectionValue>()); }
+        }
+
+        public void Hide()
+        {
+            Visible = false;
+        }
+
+        public void MakeVisibleReadonly()
+        {
+            Visible = true;
+            ReadOnly = true;
+        }
+
+        public void MakeMemo()
+        {
+            EditType = EditType.StringMemo;
+        }
+
+        /// <summary>Makes the field a combo box anew; withEmpty starts it with an empty entry (no choice).</summary>
+        public void MakeCombo(bool withEmpty)
+        {
+            EditType = EditType.ComboBox;
+            SelectionValues.Clear();
+            if (withEmpty) Add(string.Empty, null, false);
+        }
+
+        /// <summary>A combo box of the entities: each entry shows the entity's VTitle and stands for its VItemId.</summary>
+        public void MakeCombo(IEnumerable<WebEntity> entities, bool withEmpty)
+        {
+            MakeCombo(withEmpty);
+            foreach (WebEntity entity in entities)
+                Add(entity.VTitle, entity.VItemId, false);
+        }
+
+        /// <summary>Adds a selection entry; translate marks a text the form still translates.</summary>
+        public SelectionValue Add(string text, object value = null, bool translate = true)
+        {
+            var entry = new SelectionValue { Text = text, Title = text, Value = value, Translate = translate };
+            SelectionValues.Add(entry);
+            return entry;
+        }
+
+        #endregion
 
         /// <summary>The CLR type of the column, from FieldTypeName ("int?", "string", "byte[]" ...).</summary>
         public Type FieldType
@@ -75,6 +146,27 @@ namespace Zalvalin.Frame
         }
     }
 
+    /// <summary>The editor a form uses for a field.</summary>
+    public enum EditType
+    {
+        SingleLine = 0,
+        StringMemo,
+        ComboBox,
+        ChoiceBox,
+        DateTime,
+        SelectionBool,
+        Translation
+    }
+
+    /// <summary>One entry of a combo or choice box: the text shown, its title and the value it stands for.</summary>
+    public class SelectionValue
+    {
+        public string Text { get; set; }
+        public string Title { get; set; }
+        public object Value { get; set; }
+        public bool Translate { get; set; }
+    }
+
     /// <summary>The mapped properties of an entity, keyed by property name.</summary>
     public class EntityFieldList : SortedList<string, EntityField>
     {
@@ -90,6 +182,18 @@ namespace Zalvalin.Frame
             this[name] = field;
             _inOrder.Add(field);
             return field;
+        }
+
+        /// <summary>foreach runs over the fields in the order the factory registered them.</summary>
+        public new IEnumerator<EntityField> GetEnumerator()
+        {
+            return _inOrder.GetEnumerator();
+        }
+
+        /// <summary>The fields ordered by the key (LINQ on the list itself would run over its key/field pairs).</summary>
+        public IOrderedEnumerable<EntityField> OrderBy<TKey>(Func<EntityField, TKey> key)
+        {
+            return _inOrder.OrderBy(key);
         }
 
         /// <summary>The fields in the order the factory registered them.</summary>

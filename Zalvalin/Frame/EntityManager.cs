@@ -41,6 +41,28 @@ namespace Zalvalin.Frame
         private readonly List<WebEntity> _changed = new List<WebEntity>();
         private DataConnection _dataConnection;
 
+        /// <summary>The shared manager: the one a subclass's Manager made, else a plain one.</summary>
+        public static EntityManager Manager
+        {
+            get { return _Manager ?? (_Manager = new EntityManager()); }
+        }
+
+        /// <summary>The name and password of the user the manager works for (AuthenticateUser checks them).</summary>
+        public string LoginName { get; set; }
+
+        public string LoginPassword { get; set; }
+
+        /// <summary>The locale texts are translated into ("de-CH"); English unless set.</summary>
+        public string Locale { get; set; } = "en";
+
+        private FindFactory _findFactory;
+
+        /// <summary>The searches of the manager's entities.</summary>
+        public FindFactory FindFactory
+        {
+            get { return _findFactory ?? (_findFactory = new FindFactory(this)); }
+        }
+
         /// <summary>The manager of the current thread, where one was set; entities prefer it to the shared one.</summary>
         public static EntityManager ThreadManager
         {
@@ -71,6 +93,28 @@ namespace Zalvalin.Frame
         {
             lock (_changed)
                 _changed.Clear();
+        }
+
+        /// <summary>Forgets the entity's changes: a later SaveAll leaves it alone.</summary>
+        public virtual void Reset(WebEntity entity)
+        {
+            Detach(entity);
+        }
+
+        /// <summary>Takes the entity out of the changed entities, so that SaveAll does not save it.</summary>
+        public virtual void Detach(WebEntity entity)
+        {
+            lock (_changed)
+                _changed.Remove(entity);
+        }
+
+        /// <summary>The factory of the entity name ("Holiday" finds the factory of Holiday), or null.</summary>
+        public IWebEntityFactory GetFactory(string entityName)
+        {
+            foreach (KeyValuePair<Type, IWebEntityFactory> pair in Factories)
+                if (Zeichen.Eq(pair.Key.Name, entityName)) return pair.Value;
+            object factory = TypeUtil.GetValue(this, entityName + "Factory");
+            return factory as IWebEntityFactory;
         }
 
         /// <summary>True while an entity created by this manager's factories holds unsaved changes.</summary>
@@ -165,6 +209,16 @@ namespace Zalvalin.Frame
         public virtual IMenu CreateMenuEntry(WebEntity entity, string reason)
         {
             return null;
+        }
+
+        /// <summary>A factory saved an entity (e.Item, as it was before: e.OriginItem).</summary>
+        public virtual void EntitySaved(IWebEntityFactory sender, WebEntityListEventArgs e)
+        {
+        }
+
+        /// <summary>A factory removed an entity (e.Item).</summary>
+        public virtual void EntityRemoved(IWebEntityFactory sender, WebEntityListEventArgs e)
+        {
         }
 
         #endregion

@@ -32,9 +32,19 @@ namespace Zalvalin.Frame
         [EnumMember] SuperAdmin = 0
     }
 
-    /// <summary>A menu entry that the manager may translate.</summary>
+    /// <summary>A menu entry that the manager may translate, and its sub-entries.</summary>
     public interface IMenu
     {
+        string Name { get; set; }
+        string Title { get; set; }
+        string Tooltip { get; set; }
+        string TooltipTitle { get; set; }
+        /// <summary>The entity the entry acts on; translations take it as category.</summary>
+        string MenuEntityName { get; set; }
+        IMenu[] Items { get; set; }
+        void Add(IMenu menu);
+        IMenu Add(string name, string function, string imageName);
+        void AddSeparator();
     }
 
     /// <summary>

@@ -15,7 +15,7 @@ namespace Zalvalin.Frame
     /// </summary>
     [Serializable]
     [DataContract]
-    public class WebEntity : INotifyPropertyChanging, INotifyPropertyChanged
+    public class WebEntity : INotifyPropertyChanging, INotifyPropertyChanged, IVisualItem
     {
         /// <summary>Asks the manager the entity belongs to; CreateEntity wires it to the factory's manager.</summary>
         public delegate EntityManager EntityManagerEventHandler(WebEntity sender);
@@ -130,6 +130,19 @@ namespace Zalvalin.Frame
             get { return _types ?? (_types = new Dictionary<string, Type>(StringComparer.OrdinalIgnoreCase)); }
         }
 
+        /// <summary>True when the entity holds the column (a value, null too).</summary>
+        public bool Contains(string key)
+        {
+            return _valuePairs != null && _valuePairs.ContainsKey(key);
+        }
+
+        /// <summary>The text translated by the entity's manager, in the entity's category.</summary>
+        public string Translate(string text)
+        {
+            EntityManager manager = Manager;
+            return manager == null ? text : manager.Translate(text, EntityName, GetType().Namespace);
+        }
+
         /// <summary>True when the entity holds a value for the field.</summary>
         public virtual bool IsRegisteredField(string fieldName)
         {
@@ -153,6 +166,54 @@ namespace Zalvalin.Frame
             get { return GetType().Name; }
             set { }
         }
+
+        #region How a list or menu shows the entity (the entities override what they show)
+
+        [XmlIgnore]
+        [IgnoreDataMember]
+        public virtual string VTitle { get { return EntityName; } set { } }
+
+        [XmlIgnore]
+        [IgnoreDataMember]
+        public virtual string VSubtitle { get { return null; } set { } }
+
+        [XmlIgnore]
+        [IgnoreDataMember]
+        public virtual string VContent { get { return null; } set { } }
+
+        [XmlIgnore]
+        [IgnoreDataMember]
+        [NonSerialized]
+        protected string _VDescription;
+
+        [XmlIgnore]
+        [IgnoreDataMember]
+        public virtual string VDescription { get { return _VDescription; } set { _VDescription = value; } }
+
+        [XmlIgnore]
+        [IgnoreDataMember]
+        public virtual string VImageName { get { return null; } set { } }
+
+        [XmlIgnore]
+        [IgnoreDataMember]
+        public virtual IVisualItem VParent { get { return null; } }
+
+        [XmlIgnore]
+        [IgnoreDataMember]
+        public virtual IVisualItemList VItems { get { return null; } }
+
+        private long? _vItemId;
+
+        /// <summary>The entity's numeric id where it has one; the change log fills it from the key.</summary>
+        [XmlIgnore]
+        [IgnoreDataMember]
+        public virtual long? VItemId
+        {
+            get { return _vItemId; }
+            set { _vItemId = value; }
+        }
+
+        #endregion
 
         /// <summary>The manager the entity was created by, or null where nobody wired it.</summary>
         [XmlIgnore]

@@ -4,6 +4,7 @@ using System.Data.Common;
 using System.Linq;
 using System.Text;
 using Zalvalin.Basics;
+using Zalvalin.Dbms;
 
 namespace Zalvalin.Frame
 {
@@ -11,6 +12,16 @@ namespace Zalvalin.Frame
     public interface IWebEntityFactory
     {
         EntityManager Manager { get; }
+        /// <summary>The table the factory reads and writes, as the factory maps it.</summary>
+        Table DbmsTable { get; }
+        bool IsChangeLogEnabled { get; }
+        EntityFieldList Properties { get; }
+        WebEntity CreateEntity(WebEntity parent);
+        WebEntity GetEntity(DbConnector conn, params object[] keys);
+        IEnumerable<WebEntity> GetEntities(DbConnector conn, SqlWhereClause where);
+        WebEntity Clone(WebEntity item);
+        bool DesignEntityField(EntityField field, WebEntity entity, string reason = null);
+        IMenu GetMenuList(string entityName, WebEntity item, string reason);
         WebEntity SaveEntity(DbConnector conn, WebEntity item);
         bool RemoveEntity(DbConnector conn, WebEntity item);
     }
@@ -30,6 +41,7 @@ namespace Zalvalin.Frame
         public WebEntityFactory(EntityManager manager)
         {
             Manager = manager;
+            OnInit();
         }
 
         public EntityManager Manager { get; set; }
@@ -46,7 +58,82 @@ namespace Zalvalin.Frame
             get { return _properties ?? (_properties = new EntityFieldList()); }
         }
 
+        /// <summary>Whether the manager logs the saves and removals of this factory (EntitySaved); true unless set off.</summary>
+        public bool IsChangeLogEnabled { get; set; } = true;
+
+        /// <summary>The table as the factory maps it: its columns and its key.</summary>
+        public Table DbmsTable
+        {
+            get
+            {
+                var table = new Table { Name = TableName, TABLE_SCHEMA = TableSchema };
+                foreach (EntityField property in Properties.InOrder)
+                    table.Columns.Add(new Column { Name = property.FieldName, DATA_TYPE = property.FieldTypeName });
+                if (Fields != null && Fields.Length > 0)
+                {
+                    table.PrimaryKey = new TableConstraint { Name = "PK_" + TableName, CONSTRAINT_TYPE = "PRIMARY KEY" };
+                    foreach (string key in Fields)
+                        table.PrimaryKey.Columns.Add(new ConstraintColumn { Name = key });
+                }
+                return table;
+            }
+        }
+
         #region Hooks
+
+        /// <summary>Called as the factory is made, before the generated constructor sets the table.</summary>
+        protected virtual void OnInit()
+        {
+        }
+
+        /// <summary>Own work on the entity before it is written.</summary>
+        public virtual void OnPreSaveEntity(DbConnector conn, T item)
+        {
+        }
+
+        /// <summary>Own work after the entity was written (it holds its generated keys).</summary>
+        public virtual void OnSaveEntity(DbConnector conn, T item)
+        {
+        }
+
+        /// <summary>Own work after the entity's row was deleted.</summary>
+        public virtual void OnRemovedEntity(DbConnector conn, T item)
+        {
+        }
+
+        /// <summary>
+        /// Fits the field for a form showing the entity (reason: "edit", "find" …); true where it
+        /// changed the field. The factories override it field by field.
+        /// </summary>
+        public virtual bool DesignEntityField(EntityField field, WebEntity entity, string reason = null)
+        {
+            return false;
+        }
+
+        /// <summary>Adds the factory's entries to a menu for the entity (reason: "edit", "printlist" …).</summary>
+        public virtual void OnGetMenuList(IMenu menu, string entityName, T item, string reason)
+        {
+        }
+
+        /// <summary>The menu of the entity: the manager's new entry, the factory's entries, translated.</summary>
+        public IMenu GetMenuList(string entityName, WebEntity item, string reason)
+        {
+            IMenu menu = Manager.CreateMenuEntry(item, reason);
+            if (menu == null) return null;
+            OnGetMenuList(menu, entityName, item as T, reason);
+            Manager.Translate(entityName, menu);
+            return menu;
+        }
+
+        /// <summary>A new entity with the item's values and state.</summary>
+        public T Clone(T item)
+        {
+            T clone = CreateEntity();
+            foreach (ValuePair pair in item.Values)
+                clone.SetValue(pair.Key, pair.Value, item.TypeOf(pair.Key));
+            clone.EntityState = item.EntityState;
+            return clone;
+        }
 
         /// <summary>A new empty entity; the generated factories wire it to their manager.</summary>
         public virtual T CreateEntity()
@@ -59,6 +146,26 @@ namespace Zalvalin.Frame
         }
 
         /// <summary>A new entity linked to its parent by OnCreateEntityAuto, then OnCreateEntity.</summary>
+        WebEntity IWebEntityFactory.CreateEntity(WebEntity parent)
+        {
+            return CreateEntity(parent);
+        }
+
+        WebEntity IWebEntityFactory.GetEntity(DbConnector conn, params object[] keys)
+        {
+            return GetEntity(conn, keys);
+        }
+
+        IEnumerable<WebEntity> IWebEntityFactory.GetEntities(DbConnector conn, SqlWhereClause where)
+        {
+            return GetEntities(conn, where);
+        }
+
+        WebEntity IWebEntityFactory.Clone(WebEntity item)
+        {
+            return Clone((T)item);
+        }
+
         public T CreateEntity(WebEntity parent)
         {
             T item = CreateEntity();
@@ -114,6 +221,46 @@ namespace Zalvalin.Frame
                 item.ResultInfo.Message = EntityNameOf() + " not found";
                 return item;
             });
+        }
+
+        /// <summary>
+        /// The first entity whose columns hold the values of the pairs (column, value, column,
+        /// value …; a null value matches NULL), or null where none does.
+        /// </summary>
+        public T GetItemByPairs(DbConnector conn, params object[] pairs)
+        {
+            return Run(conn, c =>
+            {
+                SqlWhereClause where = PairsClause(c, pairs);
+                where.MaxResult = 1;
+                TList list = GetEntities(c, where);
+                return list.Count > 0 ? list[0] : null;
+            });
+        }
+
+        /// <summary>The entities whose columns hold the values of the pairs (column, value …).</summary>
+        public TList GetEntities(DbConnector conn, params object[] pairs)
+        {
+            return Run(conn, c => GetEntities(c, PairsClause(c, pairs)));
+        }
+
+        private SqlWhereClause PairsClause(DbConnector conn, object[] pairs)
+        {
+            var where = new SqlWhereClause();
+            var parts = new List<string>();
+            for (int i = 0; i + 1 < pairs.Length; i += 2)
+            {
+                string column = (string)pairs[i];
+                if (pairs[i + 1] == null)
+                {
+                    parts.Add(Name(conn, column) + " IS NULL");
+                    continue;
+                }
+                parts.Add(Name(conn, column) + " = @b" + i);
+                where.Add("@b" + i, EntityField.ConvertTo(pairs[i + 1], FieldType(column)));
+            }
+            where.Clause = parts.Count == 0 ? string.Empty : "WHERE " + string.Join(" AND ", parts);
+            return where;
         }
 
         public TList GetEntities(SqlWhereClause where)
@@ -202,10 +349,18 @@ namespace Zalvalin.Frame
             {
                 try
                 {
+                    OnPreSaveEntity(c, item);
+                    T origin = null;
                     if (IsNew(c, item))
                         Insert(c, item);
-                    else if (!Update(c, item))
-                        throw new InvalidOperationException(EntityNameOf() + " not found");
+                    else
+                    {
+                        origin = GetEntity(c, Fields.Select(f => item[f]).ToArray());
+                        if (!origin.ResultInfo.IsValid || !Update(c, item))
+                            throw new InvalidOperationException(EntityNameOf() + " not found");
+                    }
+                    OnSaveEntity(c, item);
+                    Manager.EntitySaved(this, new WebEntityListEventArgs(this, c, item, origin));
                     T saved = GetEntity(c, Fields.Select(f => item[f]).ToArray());
                     if (!saved.ResultInfo.IsValid)
                         throw new InvalidOperationException(EntityNameOf() + " not found after saving");
@@ -294,7 +449,7 @@ namespace Zalvalin.Frame
         }
 
         /// <summary>Deletes the entity's row; true where a row was deleted, and the item is then Deleted.</summary>
-        public bool RemoveEntity(DbConnector conn, T item)
+        public virtual bool RemoveEntity(DbConnector conn, T item)
         {
             return Run(conn, c =>
             {
@@ -308,6 +463,8 @@ namespace Zalvalin.Frame
                         if (cursor.ExecuteNonQuery() == 0) return false;
                     }
                     item.EntityState = EntityState.Deleted;
+                    OnRemovedEntity(c, item);
+                    Manager.EntityRemoved(this, new WebEntityListEventArgs(this, c, item, null));
                     return true;
                 }
                 catch (Exception e)
@@ -450,5 +607,31 @@ namespace Zalvalin.Frame
         }
 
         #endregion
+    }
+
+    /// <summary>
+    /// What a factory tells its manager of a saved or removed entity: the factory, the connector
+    /// it worked on, the entity, the entity as its row was before (null for a new or removed one),
+    /// and whether the factory wants it in the change log.
+    /// </summary>
+    public class WebEntityListEventArgs : EventArgs
+    {
+        public WebEntityListEventArgs(IWebEntityFactory factory, DbConnector connector, WebEntity item, WebEntity originItem)
+        {
+            Factory = factory;
+            Connector = connector;
+            Item = item;
+            OriginItem = originItem;
+        }
+
+        public IWebEntityFactory Factory { get; private set; }
+        public DbConnector Connector { get; private set; }
+        public WebEntity Item { get; private set; }
+        public WebEntity OriginItem { get; private set; }
+
+        public bool IsChangeLogEnabled
+        {
+            get { return Factory.IsChangeLogEnabled; }
+        }
     }
 }

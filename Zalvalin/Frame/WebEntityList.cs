@@ -1,18 +1,20 @@
 using System;
 using System.Collections.Generic;
+using System.Collections;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
 
 namespace Zalvalin.Frame
 {
     /// <summary>
-    /// A list of entities. A [DataContract] class may not be a collection, so the list holds its
-    /// items in Items (created on first use, the DataContract serializer runs no constructor) and
-    /// offers the list members foreach, the grid and the factories use.
+    /// A list of entities. The list holds its items in Items (created on first use, the
+    /// DataContract serializer runs no constructor), which the DataContract serializer writes (its
+    /// [DataContract] wins over the list being enumerable), and offers the list members foreach,
+    /// LINQ, the grid and the factories use.
     /// </summary>
     [Serializable]
     [DataContract]
-    public class WebEntityList<T> where T : WebEntity
+    public class WebEntityList<T> : IWebEntityList, IEnumerable<T> where T : WebEntity
     {
         private List<T> _items;
 
@@ -47,6 +49,16 @@ namespace Zalvalin.Frame
             Items.Add(item);
         }
 
+        public void Add(int index, T item)
+        {
+            Items.Insert(index, item);
+        }
+
+        IEnumerable<WebEntity> IWebEntityList.Entities
+        {
+            get { return Items; }
+        }
+
         public bool Remove(T item)
         {
             return Items.Remove(item);
@@ -61,5 +73,21 @@ namespace Zalvalin.Frame
         {
             return Items.GetEnumerator();
         }
+
+        IEnumerator<T> IEnumerable<T>.GetEnumerator()
+        {
+            return Items.GetEnumerator();
+        }
+
+        IEnumerator IEnumerable.GetEnumerator()
+        {
+            return Items.GetEnumerator();
+        }
+    }
+
+    /// <summary>A list of entities of any type.</summary>
+    public interface IWebEntityList
+    {
+        IEnumerable<WebEntity> Entities { get; }
     }
 }

@@ -90,12 +90,13 @@ namespace Zalvalin.SqlServerStandIn
         /// <summary>
         /// The Npgsql connection string for a SQL Server one: every Data Source reaches the server
         /// of the settings, Initial Catalog names the database, a SQL login passes user and password
-        /// on, a Windows login becomes the user of the settings.
+        /// on, a Windows login becomes the user of the settings; unqualified names are looked up in dbo first.
         /// </summary>
         public static string ToNpgsqlConnectionString(string connString)
         {
             var sql = new SqlConnectionStringBuilder(connString);
-            var pg = new NpgsqlConnectionStringBuilder { Host = Host, Port = Port, Pooling = sql.Pooling };
+            // SQL Server finds an unqualified table in the default schema dbo: dbo comes first on the search path.
+            var pg = new NpgsqlConnectionStringBuilder { Host = Host, Port = Port, Pooling = sql.Pooling, SearchPath = "dbo,public" };
             if (!string.IsNullOrEmpty(sql.InitialCatalog))
                 pg.Database = sql.InitialCatalog;
             if (sql.IntegratedSecurity)

@@ -1,0 +1,132 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using Npgsql;
+using Xunit;
+using Zalvalin.Basics;
+using Zalvalin.Entity;
+using Zalvalin.Frame;
+using Zalvalin.SqlServerStandIn;
+
+namespace Zalvalin.Tests
+{
+    /// <summary>
+    /// LorreVex, the framework's own entity manager (012), on the SQL Server stand-in over the local
+    /// PostgreSQL, as a program uses it: the program's connection (provider SqlServer) names the
+    /// database made from 012's schema.
+    /// </summary>
+    public class LorreVexTests : IClassFixture<LorreVexTests.Fixture>
+    {
+        public class Fixture
+        {
+            public Fixture()
+            {
+                var server = new NpgsqlConnectionStringBuilder(Database.Server);
+                SqlServerDataEngine.Host = server.Host;
+                SqlServerDataEngine.Port = server.Port;
+                SqlServerDataEngine.WindowsUser = server.Username;
+                SqlServerDataEngine.WindowsPassword = server.Password;
+                ConnectionString = Create("lorrevex_jobs");
+            }
+
+            public string ConnectionString { get; }
+        }
+
+        /// <summary>A new database from 012's schema.</summary>
+        public static string Create(string name)
+        {
+            string connectionString = Database.Create(name);
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(dir, "Zalvalin.slnx"))) dir = Path.GetDirectoryName(dir.TrimEnd('/'));
+            Database.Execute(connectionString, File.ReadAllText(Path.Combine(dir, "012_ZalvalinEntity/schema/ZalvalinEntity.postgres.sql")));
+            return connectionString;
+        }
+
+        /// <summary>Points the program's connection at the database, as its .config does.</summary>
+        public static void Use(string database)
+        {
+            Config.Instanz.DataConnection = new DataConnection
+            {
+                Provider = "SqlServer",
+                ConnectionString = "Data Source=localhost;Initial Catalog=" + database + ";Integrated Security=True;Pooling=False"
+            };
+        }
+
+        private readonly Fixture _db;
+        private readonly LorreVex m;
+
+        public LorreVexTests(Fixture db)
+        {
+            _db = db;
+            Use("lorrevex_jobs");
+            m = LorreVex.Manager;
+            m.Reset();
+            m.ActivateUser(null);
+            m.Locale = "en";
+        }
+
+        private long Count(string sql)
+        {
+            using (var conn = new NpgsqlConnection(_db.ConnectionString))
+            {
+                conn.Open();
+                using (var command = new NpgsqlCommand(sql, conn))
+                    return Convert.ToInt64(command.ExecuteScalar());
+            }
+        }
+
+        private static object Sample(EntityField field, int n)
+        {
+            Type type = Nullable.GetUnderlyingType(field.FieldType) ?? field.FieldType;
+            if (type == typeof(string)) return field.Name + n;
+            if (type == typeof(int)) return n;
+            if (type == typeof(long)) return (long)n;
+            if (type == typeof(bool)) return true;
+            if (type == typeof(decimal)) return 1.5m * n;
+            if (type == typeof(DateTime)) return new DateTime(2026, 1, n);
+            if (type == typeof(Guid)) return Guid.NewGuid();
+            if (type == typeof(byte[])) return new byte[] { 1, 2, (byte)n };
+            return null;
+        }
+
+        [Fact]
+        public void EveryEntityIsSavedReadListedAndRemoved()
+        {
+            var factories = typeof(LorreVex).GetProperties().Where(p => typeof(IWebEntityFactory).IsAssignableFrom(p.PropertyType)).ToList();
+            Assert.Equal(24, factories.Count);
+            // ImportExport takes the client of the user logged in.
+            long? client = m.SaveClientProfile(new ClientProfile { Name = "Client", ClientNumber = 1001 }).ClientId;
+            m.ActivateUser(m.SaveUserProfile(new UserProfile { Name = "Clerk", LoginName = "clerk", ClientId = client }));
+            foreach (PropertyInfo property in factories)
+            {
+                string name = property.Name.Substring(0, property.Name.Length - "Factory".Length);
+                var factory = (IWebEntityFactory)property.GetValue(m);
+                WebEntity item = factory.CreateEntity(null);
+                foreach (EntityField field in factory.Properties.InOrder)
+                    if (!field.Name.EndsWith("Id") || name == "UserLogin" || field.Name != factory.DbmsTable.PrimaryKey.Columns[0].Name)
+                        item[field.FieldName] = Sample(field, 1);
+                if (name == "I18NTranslation") item["WordId"] = m.SaveI18NWord(new I18NWord { Word = "Word" }).WordId;
+                var saved = (WebEntity)Invoke("Save" + name, item);
+                Assert.True(saved.ResultInfo.IsValid, name + ": " + saved.ResultInfo.Message);
+                object key = saved[factory.DbmsTable.PrimaryKey.Columns[0].Name];
+                Assert.NotNull(key);
+                var read = (WebEntity)Invoke("Get" + name, key);
+                Assert.True(read.ResultInfo.IsValid, name);
+                Assert.Equal(saved.Values.Select(v => Convert.ToString(v.Value)), read.Values.Select(v => Convert.ToString(v.Value)));
+                var list = (IEnumerable<WebEntity>)Invoke("Get" + name + "List");
+                Assert.Contains(list, e => Equals(e[factory.DbmsTable.PrimaryKey.Columns[0].Name], key));
+                Assert.True((bool)Invoke("Remove" + name, read), name);
+                Assert.False(((WebEntity)Invoke("Get" + name, key)).ResultInfo.IsValid, name);
+            }
+        }
+
+        private object Invoke(string method, params object[] args)
+        {
+            MethodInfo info = typeof(LorreVex).GetMethods().First(x => x.Name == method && x.GetParameters().Length == args.Length
+                && (args.Length == 0 || x.GetParameters()[0].ParameterType != typeof(DbConnector)));
+            return info.Invoke(m, args);
+        }
+    }
+}

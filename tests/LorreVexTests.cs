@@ -128,5 +128,51 @@ namespace Zalvalin.Tests
                 && (args.Length == 0 || x.GetParameters()[0].ParameterType != typeof(DbConnector)));
             return info.Invoke(m, args);
         }
+
+        private ChangeLogList Logs(string entity, long? id)
+        {
+            return m.GetChangeLogList(new SqlWhereClause("WHERE Entity = @Entity AND EntityId = @EntityId ORDER BY ChangeLogId", "@Entity", entity, "@EntityId", id));
+        }
+
+        [Fact]
+        public void SavingAndRemovingWriteTheChangeLog()
+        {
+            Role role = m.RoleFactory.CreateEntity();
+            role.Name = "Clerk";
+            role.AccessLevel = RoleAccessLevel.User;
+            role = m.SaveRole(role);
+
+            role.Name = "Head clerk";
+            role = m.SaveRole(role);
+            m.SaveRole(role);               // nothing changed: no log
+            Assert.True(m.RemoveRole(role));
+
+            ChangeLogList logs = Logs("Role", role.RoleId);
+            Assert.Equal(new[] { "New", "Modify", "Delete" }, logs.Select(l => l.Action));
+            List<ChangeDetail> modify = logs[1].ChangeDetailList.Items;
+            ChangeDetail name = modify.Single(d => d.Property == "Name");
+            Assert.Equal("Head clerk", name.Value);
+            Assert.Equal("Clerk", name.OldValue);
+            Assert.Equal(modify.Count(d => d.Value != d.OldValue), 1);
+            Assert.Contains(logs[0].ChangeDetailList, d => d.Property == "AccessLevel" && d.Value == "2" && d.OldValue == null);
+        }
+
+        [Fact]
+        public void DisabledLoggingWritesNoChangeLogUntilEnabledAsOftenAsDisabled()
+        {
+            m.DisableLogging();
+            m.DisableLogging();
+            HolidayType type = m.SaveHolidayType(new HolidayType { TypeName = "Vacation" });
+            m.EnableLogging();
+            type.TypeName = "Holiday";
+            type = m.SaveHolidayType(type);
+            Assert.Empty(Logs("HolidayType", type.HolidayTypeId));
+            m.EnableLogging();
+            m.EnableLogging();              // one too many: no effect
+            type.TypeName = "Leave";
+            m.SaveHolidayType(type);
+            Assert.Single(Logs("HolidayType", type.HolidayTypeId));
+            Assert.Equal(0L, Count("SELECT COUNT(*) FROM dbo.ChangeLog WHERE Entity IN ('ChangeLog', 'ChangeDetail', 'Seqs')"));
+        }
     }
 }

@@ -80,9 +80,14 @@ namespace Zalvalin.Frame
             }
         }
 
-        /// <summary>Sets a column's value of the given type; a changed value raises the change events.</summary>
+        /// <summary>
+        /// Sets a column's value as the given type (an enum set as int? is kept as its number); a
+        /// changed value raises the change events.
+        /// </summary>
         public void Add(string key, object value, Type type)
         {
+            if (value is Enum && type != null && !type.IsInstanceOfType(value))
+                value = EntityField.ConvertTo(value, type);
             if (_deserializing)
             {
                 SetValue(key, value, type);

@@ -85,25 +85,37 @@ namespace Zalvalin.SqlServerStandIn
         protected override DbDataReader ExecuteDbDataReader(CommandBehavior behavior)
         {
             _inner.CommandText = Render(CommandText);
+            EnumsAsNumbers();
             return _inner.ExecuteReader(behavior);
         }
 
         public override int ExecuteNonQuery()
         {
             _inner.CommandText = Render(CommandText);
+            EnumsAsNumbers();
             return _inner.ExecuteNonQuery();
         }
 
         public override object ExecuteScalar()
         {
             _inner.CommandText = Render(CommandText);
+            EnumsAsNumbers();
             return _inner.ExecuteScalar();
         }
 
         public override void Prepare()
         {
             _inner.CommandText = Render(CommandText);
+            EnumsAsNumbers();
             _inner.Prepare();
+        }
+
+        /// <summary>An enum value goes as its number, as SQL Server's client sends it.</summary>
+        private void EnumsAsNumbers()
+        {
+            foreach (NpgsqlParameter parameter in _inner.Parameters)
+                if (parameter.Value is System.Enum)
+                    parameter.Value = System.Convert.ChangeType(parameter.Value, System.Enum.GetUnderlyingType(parameter.Value.GetType()));
         }
 
         protected override void Dispose(bool disposing)

@@ -174,5 +174,64 @@ namespace Zalvalin.Tests
             Assert.Single(Logs("HolidayType", type.HolidayTypeId));
             Assert.Equal(0L, Count("SELECT COUNT(*) FROM dbo.ChangeLog WHERE Entity IN ('ChangeLog', 'ChangeDetail', 'Seqs')"));
         }
+
+        /// <summary>Languages en and de, a category, and the word "Save" translated into German.</summary>
+        private void Translations(string category)
+        {
+            if (m.GetI18NLanguageList().Count == 0)
+            {
+                m.SaveI18NLanguage(new I18NLanguage { Language = "en", Description = "English" });
+                m.SaveI18NLanguage(new I18NLanguage { Language = "de", Description = "Deutsch" });
+            }
+            long? de = m.GetI18NLanguageList().Single(l => l.Language == "de").LanguageId;
+            long? cat = m.SaveI18NCategory(new I18NCategory { CategoryName = category, Namespace = "Zalvalin.Entity" }).CategoryId;
+            long? word = m.SaveI18NWord(new I18NWord { Word = "Save", CategoryId = cat }).WordId;
+            m.SaveI18NTranslation(new I18NTranslation { LanguageId = de, WordId = word, Text = "Speichern" });
+        }
+
+        [Fact]
+        public void TranslatesIntoTheLocaleOrItsBaseAndRegistersMissingWords()
+        {
+            Translations("Form");
+            m.Locale = "de-CH";
+            Assert.Equal("Speichern", m.Translate("Save", "Form"));
+            ValuePair[] pairs = m.I18NTranslationFactory.TranslatePairs("de", new[] { new ValuePair("EntityName", "Form"), new ValuePair("Button", "Save") });
+            Assert.Equal(new[] { "Form", "Speichern" }, pairs.Select(p => (string)p.Value));
+
+            Assert.Equal("Cancel", m.Translate("Cancel", "Form"));
+            Assert.Single(m.GetI18NWordList(new SqlWhereClause("WHERE Word = @Word", "@Word", "Cancel")));
+            Assert.Equal("Close", m.Translate("Close", "NewCategory"));
+            Assert.Single(m.GetI18NCategoryList(new SqlWhereClause("WHERE CategoryName = @Name", "@Name", "NewCategory")));
+
+            m.Locale = "en";
+            Assert.Equal("Open", m.Translate("Open", "Form"));
+            Assert.Empty(m.GetI18NWordList(new SqlWhereClause("WHERE Word = @Word", "@Word", "Open")));
+        }
+
+        [Fact]
+        public void ExportedTranslationsImportIntoAnEmptyDatabase()
+        {
+            Translations("Export");
+            string file = Path.Combine(Path.GetTempPath(), "lorrevex_translations.xml");
+            TranslationExchange exported = m.I18NTranslationFactory.Export(file);
+            Assert.True(File.Exists(Path.Combine(Path.GetTempPath(), "dbschema.xsd")));
+
+            Create("lorrevex_import");
+            Use("lorrevex_import");
+            try
+            {
+                var upload = new UploadedFile();
+                using (Stream stream = File.OpenRead(file))
+                    m.I18NTranslationFactory.Import(stream, upload);
+                Assert.Equal(exported.Translation.Count + exported.Word.Count + exported.Category.Count + exported.Language.Count + " records updated.", upload.InfoText);
+                m.Locale = "de";
+                Assert.Equal("Speichern", m.Translate("Save", "Export"));
+                Assert.Equal(exported.Word.Count, m.GetI18NWordList().Count);
+            }
+            finally
+            {
+                Use("lorrevex_jobs");
+            }
+        }
     }
 }

@@ -233,5 +233,134 @@ namespace Zalvalin.Tests
                 Use("lorrevex_jobs");
             }
         }
+
+        private Role RoleOf(RoleAccessLevel level)
+        {
+            return m.RoleFactory.GetRoleByAccessLevel(level) ?? m.SaveRole(new Role { Name = level.ToString(), AccessLevel = level });
+        }
+
+        /// <summary>A saved user with the login name made from the name, the password and the roles.</summary>
+        private UserProfile NewUser(string name, string password, params RoleAccessLevel[] levels)
+        {
+            string login = UserProfileFactory.MakeLoginName(name);
+            UserProfile user = m.UserProfileFactory.GetUserProfile(login) ?? m.SaveUserProfile(new UserProfile { Name = name, LoginName = login, LoginPassword = password });
+            foreach (RoleAccessLevel level in levels)
+            {
+                RoleOf(level);
+                m.UserProfileFactory.GrantRole(user, level);
+            }
+            return user;
+        }
+
+        [Fact]
+        public void UsersLogInByPasswordOrTicketAndHoldTheirRoles()
+        {
+            UserProfile user = NewUser("Jörg Müller", "secret", RoleAccessLevel.User);
+            Assert.Equal("jmueller", user.LoginName);
+            Assert.Equal(user.UserId, m.UserProfileFactory.GetUserProfile("jmueller").UserId);
+
+            Assert.False(m.UserLoginFactory.Login("jmueller", "wrong").ResultInfo.IsValid);
+            Assert.Null(m.User);
+            Assert.True(m.UserLoginFactory.Login("jmueller", "secret").ResultInfo.IsValid);
+            Assert.Equal("jmueller", m.User.LoginName);
+
+            UserLogin login = m.UserLoginFactory.CreateEntity(null);
+            login.UserName = "jmueller";
+            login.Password = "secret";
+            UserAccessTicket ticket = m.UserLoginFactory.Login(login);
+            Assert.True(ticket.ResultInfo.IsValid, ticket.ResultInfo.Message);
+            Assert.DoesNotContain("secret", ticket.UserLoginToken);
+            m.ActivateUser(null);
+            Assert.Equal(user.UserId, m.UserLoginFactory.Login(ticket.TicketKey.ToString()).UserId);
+            Assert.Equal(user.UserId, m.User.UserId);
+
+            Assert.Throws<InvalidAccessTokenException>(() => m.UserLoginFactory.Login(Guid.NewGuid().ToString()));
+            ticket = m.UserAccessTicketFactory.GetTicket(ticket.TicketKey);
+            ticket.ExpiryDate = DateTime.Now.AddMinutes(-1);
+            m.SaveUserAccessTicket(ticket);
+            Assert.Throws<InvalidAccessTokenException>(() => m.UserLoginFactory.Login(ticket.TicketKey.ToString()));
+        }
+
+        [Fact]
+        public void RolesRankFromSuperAdminDown()
+        {
+            UserProfile user = NewUser("Anna Admin", "a", RoleAccessLevel.Admin);
+            UserRole granted = m.UserProfileFactory.GrantRole(user, RoleAccessLevel.Admin);
+            Assert.Single(m.GetUserRoleList(new SqlWhereClause("WHERE UserId = @UserId", "@UserId", user.UserId)));
+            Assert.Equal(user.UserRoleList[0].UserRoleId, granted.UserRoleId);
+            Assert.True(user.HasRole(RoleAccessLevel.Admin));
+            Assert.True(user.HasRole("Admin"));
+            Assert.False(user.HasRole(RoleAccessLevel.User));
+            Assert.True(user.CanRole(RoleAccessLevel.User));
+            Assert.True(user.CanRole(RoleAccessLevel.Admin));
+            Assert.False(user.CanRole(RoleAccessLevel.SuperAdmin));
+
+            m.LoginName = "aadmin";
+            m.LoginPassword = "a";
+            Assert.ThrowsAny<Exception>(() => m.AuthenticateUser(AccessLevel.SuperAdmin));
+            NewUser("Sam Super", "s", RoleAccessLevel.SuperAdmin);
+            m.LoginName = "ssuper";
+            m.LoginPassword = "s";
+            Assert.True(m.AuthenticateUser(AccessLevel.SuperAdmin));
+            m.LoginPassword = "wrong";
+            Assert.Throws<System.Web.HttpException>(() => m.AuthenticateUser(AccessLevel.SuperAdmin));
+            m.LoginName = null;
+        }
+
+        [Fact]
+        public void MenusForLoginAndForTheUsersRoles()
+        {
+            Assert.Equal(new[] { "Login", "Logout", "Change Password", "-", "Refresh" }, m.MenuFactory.GetLoginMenu().Items.Select(i => i.Name));
+
+            Menu main = m.SaveMenu(new Menu { Name = "Main", Position = 1 });
+            m.SaveMenu(new Menu { Name = "Orders", ParentMenuId = main.MenuId, Position = 1 });
+            Menu setup = m.SaveMenu(new Menu { Name = "Setup", ParentMenuId = main.MenuId, Position = 2 });
+            m.SaveMenuRole(new MenuRole { MenuId = setup.MenuId, RoleId = RoleOf(RoleAccessLevel.Admin).RoleId });
+
+            m.ActivateUser(NewUser("Uwe User", "u", RoleAccessLevel.User));
+            MenuList tree = m.MenuFactory.GetUserMenuList(null);
+            Assert.Equal("Main", tree.Single(x => x.MenuId == main.MenuId).Name);
+            Assert.Equal(new[] { "Orders" }, tree.Single(x => x.MenuId == main.MenuId).MenuList.Select(x => x.Name));
+
+            m.ActivateUser(NewUser("Anna Admin", "a", RoleAccessLevel.Admin));
+            tree = m.MenuFactory.GetUserMenuList(null);
+            Assert.Equal(new[] { "Orders", "Setup" }, tree.Single(x => x.MenuId == main.MenuId).MenuList.Select(x => x.Name));
+        }
+
+        [Fact]
+        public void HolidaysSequencesSettingsAndClients()
+        {
+            // Thursday 24 and Friday 25 December are public holidays ("Feiertag").
+            m.SaveHoliday(new Holiday { HolidayType = "Feiertag", HolidayBegin = new DateTime(2026, 12, 24), HolidayEnd = new DateTime(2026, 12, 25) });
+            Assert.Single(HolidayFactory.GetHolidays(new DateTime(2026, 12, 25), new DateTime(2026, 12, 31)));
+            Assert.Empty(HolidayFactory.GetHolidays(new DateTime(2026, 12, 26), new DateTime(2026, 12, 31)));
+            UserHolidayList holidays = HolidayFactory.GetHolidays();
+            Assert.True(HolidayFactory.IsHoliday(holidays, new DateTime(2026, 12, 25)));
+            Assert.True(HolidayFactory.IsHoliday(holidays, new DateTime(2026, 12, 27)));   // Sunday
+            Assert.False(HolidayFactory.IsHoliday(holidays, new DateTime(2026, 12, 28)));
+
+            Assert.Equal(-1, m.SeqsFactory.CurrentSequence("Invoice"));
+            Assert.Equal(1, m.SeqsFactory.NextSequence("Invoice"));
+            Assert.Equal(2, m.SeqsFactory.NextSequence("Invoice"));
+            Assert.Equal(2, m.SeqsFactory.CurrentSequence("Invoice"));
+
+            UserProfile user = NewUser("Sue Setting", "s");
+            m.ActivateUser(user);
+            Assert.True(m.UserSettingFactory.SaveUserSetting("Theme", "dark"));
+            // A profile reads its settings once; the next login reads them anew.
+            m.ActivateUser(m.GetUserProfile(user.UserId));
+            Assert.Equal("dark", m.UserSettingFactory.GetUserSettingByName("Theme").Value);
+            Assert.True(m.UserSettingFactory.SaveUserSetting("Theme", "light"));
+            m.ActivateUser(m.GetUserProfile(user.UserId));
+            Assert.Equal("light", m.UserSettingFactory.GetUserSettingByName("Theme").Value);
+            Assert.Single(m.User.UserSettingList);
+            m.SaveUserSetting(new UserSetting { Name = "MailHost", Value = "localhost" });
+            Assert.Equal("localhost", m.UserSettingFactory.GetServerSetting("MailHost").Value);
+            Assert.Null(m.UserSettingFactory.GetServerSetting("Theme"));
+
+            m.SaveClientProfile(new ClientProfile { Name = "Numbered", ClientNumber = 4711 });
+            Assert.Equal("Numbered", m.ClientProfileFactory.GetItemByNumber(4711).Name);
+            Assert.Null(m.ClientProfileFactory.GetItemByNumber(4712));
+        }
     }
 }

@@ -17,8 +17,22 @@ namespace Zalvalin.Tests
     /// PostgreSQL, as a program uses it: the program's connection (provider SqlServer) names the
     /// database made from 012's schema.
     /// </summary>
-    public class LorreVexTests : IClassFixture<LorreVexTests.Fixture>
+    public class LorreVexTests : IClassFixture<LorreVexTests.Fixture>, IDisposable
     {
+        /// <summary>Each test starts with a new LorreVex and leaves the shared manager's place empty for other managers.</summary>
+        private class SharedManager : EntityManager
+        {
+            public static void Clear()
+            {
+                _Manager = null;
+            }
+        }
+
+        public void Dispose()
+        {
+            SharedManager.Clear();
+        }
+
         public class Fixture
         {
             public Fixture()
@@ -61,10 +75,8 @@ namespace Zalvalin.Tests
         {
             _db = db;
             Use("lorrevex_jobs");
+            SharedManager.Clear();
             m = LorreVex.Manager;
-            m.Reset();
-            m.ActivateUser(null);
-            m.Locale = "en";
         }
 
         private long Count(string sql)

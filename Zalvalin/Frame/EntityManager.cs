@@ -41,10 +41,10 @@ namespace Zalvalin.Frame
         private readonly List<WebEntity> _changed = new List<WebEntity>();
         private DataConnection _dataConnection;
 
-        /// <summary>The shared manager: the one a subclass's Manager made, else a plain one.</summary>
+        /// <summary>The shared manager, as a subclass's Manager made it (null before).</summary>
         public static EntityManager Manager
         {
-            get { return _Manager ?? (_Manager = new EntityManager()); }
+            get { return _Manager; }
         }
 
         /// <summary>The name and password of the user the manager works for (AuthenticateUser checks them).</summary>

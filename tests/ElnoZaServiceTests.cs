@@ -210,7 +210,7 @@ namespace Zalvalin.Tests
 
                 Type serverList = serverType.Assembly.GetType(serverType.FullName + "List", true);
                 object list = Activator.CreateInstance(serverList);
-                serverList.GetMethod("Add").Invoke(list, new object[] { server });
+                serverList.GetMethod("Add", new[] { serverType }).Invoke(list, new object[] { server });
                 object clientList = Cross(list, clientType.Assembly.GetType(clientType.FullName + "List", true));
                 var items = (IList)clientList.GetType().GetProperty("Items").GetValue(clientList);
                 Assert.Equal(1, items.Count);

@@ -30,7 +30,14 @@ namespace ElnoZa
             var host = new ServiceHost(typeof(ElnoZaService), address);
             host.AddServiceEndpoint(typeof(IElnoZaService), new BasicHttpBinding(), "");
             host.Description.Behaviors.Add(new EntityManagerBehavior(createManager));
-            host.Open();
+            // Mono's ServiceHost.Open leaves a transaction scope on the thread that opens the host (and
+            // Close completes it there), which then fails every connection that thread opens: the host
+            // is opened on a thread of its own.
+            Exception error = null;
+            var opening = new Thread(() => { try { host.Open(); } catch (Exception e) { error = e; } });
+            opening.Start();
+            opening.Join();
+            if (error != null) throw error;
             return host;
         }
     }

@@ -53,4 +53,16 @@ namespace Zalvalin.Tests
             }
         }
     }
+
+    /// <summary>
+    /// The place of the shared manager (EntityManager._Manager), which AdvEntityManager, LorreVex and a
+    /// generated manager each take: a test that leaves another manager's type in it clears it.
+    /// </summary>
+    public class SharedManager : Zalvalin.Frame.EntityManager
+    {
+        public static void Clear()
+        {
+            _Manager = null;
+        }
+    }
 }

@@ -14,7 +14,7 @@ using Tool = Zalvalin.entity.tool.Program;
 namespace Zalvalin.Tests
 {
     /// <summary>The entity tool (010) run from its start on a schema that ZalvalinDbms exports from PostgreSQL.</summary>
-    public class EntityToolTests
+    public class EntityToolTests : IDisposable
     {
         private const string Tables = @"
 CREATE TABLE kunde (kunde_id serial CONSTRAINT PK_kunde PRIMARY KEY, name varchar(50) NOT NULL, txt_ort varchar(40),
@@ -50,6 +50,11 @@ namespace Entities
             Tool.EntityManagerName = "AppEntityManager";
             Tool.IgnoreObjects = null;
             Tool.FilterObjects = null;
+        }
+
+        public void Dispose()
+        {
+            SharedManager.Clear();
         }
 
         private string Schema => Path.Combine(_dir, "schema.xml");

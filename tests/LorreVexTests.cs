@@ -19,15 +19,6 @@ namespace Zalvalin.Tests
     /// </summary>
     public class LorreVexTests : IClassFixture<LorreVexTests.Fixture>, IDisposable
     {
-        /// <summary>Each test starts with a new LorreVex and leaves the shared manager's place empty for other managers.</summary>
-        private class SharedManager : EntityManager
-        {
-            public static void Clear()
-            {
-                _Manager = null;
-            }
-        }
-
         public void Dispose()
         {
             SharedManager.Clear();

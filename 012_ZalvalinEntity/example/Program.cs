@@ -1,16 +1,30 @@
 using System;
+using System.Collections.Generic;
+using System.Configuration;
 using System.IO;
 using System.Linq;
+using System.ServiceModel;
+using System.ServiceModel.Channels;
+using System.Text;
 using Zalvalin.Basics;
 using Zalvalin.Entity;
+using Zalvalin.Frame;
 
 namespace ZalvalinEntityExample
 {
-    /// <summary>Runs LorreVex's jobs on the database of App.config and prints what they give.</summary>
+    /// <summary>
+    /// Runs LorreVex's jobs on the database of App.config and prints what they give; with the argument
+    /// "service" it calls the WellService at WellService.Address instead (start WellServiceHost first).
+    /// </summary>
     public static class Program
     {
-        public static void Main()
+        public static void Main(string[] args)
         {
+            if (args.Length > 0 && args[0] == "service")
+            {
+                CallService(new Uri(ConfigurationManager.AppSettings["WellService.Address"]));
+                return;
+            }
             LorreVex m = LorreVex.Manager;
 
             // Entities and the change log.
@@ -83,6 +97,60 @@ namespace ZalvalinEntityExample
             if (m.ClientProfileFactory.GetItemByNumber(1001) == null)
                 m.SaveClientProfile(new ClientProfile { Name = "First client", ClientNumber = 1001 });
             Console.WriteLine("Client 1001: " + m.ClientProfileFactory.GetItemByNumber(1001).Name);
+
+            // Mail: the receiver who opted out of order confirmations is skipped.
+            MailSubscriber optedOut = m.MailSubscriberFactory.GetSubscription("lena@mail.example");
+            optedOut.OrderConfirmation = false;
+            m.MailSubscriberFactory.SaveSubscription(optedOut);
+            MailBox mail = m.MailBoxFactory.CreateEntity(null);
+            foreach (string address in new[] { "anna@mail.example", "lena@mail.example", "tom@mail.example" })
+                m.MailBoxFactory.AddReceiver(mail, address, "OrderConfirmation");
+            mail.MessageHeader = "Order confirmed";
+            mail.MessageText = "Your order is confirmed.";
+            mail = m.MailBoxFactory.SendEmail(mail);
+            Console.WriteLine("Mail " + mail.MailBoxId + " sent " + mail.SendDate + " to " + mail.Receivers + ", into " + Config.Instanz.Emails.PickupDirectory);
+
+            // Print: the user's profile through Templates/UserProfile.html, into Temp.
+            user.ClientId = m.ClientProfileFactory.GetItemByNumber(1001).ClientId;
+            m.ActivateUser(m.SaveUserProfile(user));
+            var print = new PrintManager(m);
+            var options = new PrintOptions { TemplateName = "UserProfile.html", NumberCopies = 2 };
+            Console.WriteLine("Printed " + print.PrintEntity(user, options) + " and, twice, " + print.PrintEntityList(new List<WebEntity> { user }, options)
+                + " (beside the program)");
+        }
+
+        /// <summary>WellService's jobs through the running host, as user jmueller (password secret).</summary>
+        private static void CallService(Uri address)
+        {
+            var factory = new ChannelFactory<IWellService>(new BasicHttpBinding(), new EndpointAddress(address));
+            IWellService service = factory.CreateChannel();
+            UserProfile user = Call(service, null, null, s => s.Login("jmueller", "secret"));
+            Console.WriteLine("Login jmueller: " + user.ResultInfo.IsValid + " (" + user.Name + "), wrong password: "
+                + Call(service, null, null, s => s.Login("jmueller", "wrong")).ResultInfo.IsValid);
+            Console.WriteLine("Translate Save into de-CH: " + Call(service, null, null, s => s.Translate("de-CH", "Save", "Example")));
+            Console.WriteLine("Login menu: " + string.Join(", ", Call(service, null, null, s => s.GetLoginMenu()).Items.Select(i => i.Name)));
+            foreach (Menu menu in Call(service, "jmueller", "secret", s => s.GetUserMenuList(null)))
+                Console.WriteLine("Menu of jmueller: " + menu.Name + " [" + string.Join(", ", menu.MenuList.Select(i => i.Name)) + "]");
+            Role role = Call(service, "jmueller", "secret", s => s.SaveRole(new Role { Name = "Service", AccessLevel = RoleAccessLevel.Gast }));
+            Console.WriteLine("Role " + role.RoleId + " saved: " + Call(service, "jmueller", "secret", s => s.GetRole(role.RoleId.Value)).Name
+                + ", removed: " + Call(service, "jmueller", "secret", s => s.RemoveRole(role)));
+            ((IClientChannel)service).Close();
+        }
+
+        /// <summary>One call, as the user (headers username and password, base64) or anonymous.</summary>
+        private static T Call<T>(IWellService service, string userName, string password, Func<IWellService, T> call)
+        {
+            using (new OperationContextScope((IContextChannel)service))
+            {
+                var http = new HttpRequestMessageProperty();
+                if (userName != null)
+                {
+                    http.Headers["username"] = Convert.ToBase64String(Encoding.UTF8.GetBytes(userName));
+                    http.Headers["password"] = Convert.ToBase64String(Encoding.UTF8.GetBytes(password));
+                }
+                OperationContext.Current.OutgoingMessageProperties[HttpRequestMessageProperty.Name] = http;
+                return call(service);
+            }
         }
     }
 }

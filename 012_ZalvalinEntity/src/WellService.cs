@@ -260,7 +260,7 @@ namespace Zalvalin.Entity
             {
             String result = null;
 
-            Execute( manager => { result = manager.I18NTranslationFactory.Translate( locale, text, category ); } );
+            Execute( manager => { result = manager.I18NTranslationFactory.Translate( locale, text, category, typeof( I18NTranslation ).Namespace ); } );
 
             return result;
             }

@@ -11,12 +11,20 @@ namespace Zalvalin.Frame
     /// <summary>
     /// The base of every entity: its values keyed by column name, its state and the events that
     /// tell its manager of changes. The DataContract serializer runs no constructor, so the value
-    /// store is created on first use.
+    /// store is created on first use. Where a member or an operation says WebEntity, IMenu or
+    /// IVisualItem, the entity sent may be any of KnownTypeProvider's (Mono's WCF passes a
+    /// contract's ServiceKnownType to no synchronous operation, so the entity names them itself).
     /// </summary>
     [Serializable]
     [DataContract]
+    [KnownType("GetKnownTypes")]
     public class WebEntity : INotifyPropertyChanging, INotifyPropertyChanged, IVisualItem
     {
+        private static IEnumerable<Type> GetKnownTypes()
+        {
+            return KnownTypeProvider.GetKnownTypes(null);
+        }
+
         /// <summary>Asks the manager the entity belongs to; CreateEntity wires it to the factory's manager.</summary>
         public delegate EntityManager EntityManagerEventHandler(WebEntity sender);
 

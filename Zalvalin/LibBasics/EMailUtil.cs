@@ -1,11 +1,13 @@
-using System;
+using System.IO;
+using System.Net.Mail;
+using Zalvalin.Basics;
 
 namespace LibBasics
 {
     /// <summary>
-    /// A mail to send: sender, receivers, subject, text and HTML body. Only what MailBoxFactory
-    /// sets is here; the sending (System.Net.Mail with a pickup directory) is written with the
-    /// mail job.
+    /// A mail to send: sender, receivers, subject, text and HTML body, sent with System.Net.Mail.
+    /// Where the settings name a pickup directory (appSettings "Emails.PickupDirectory"), the mail
+    /// is written there as a .eml file; otherwise SmtpClient sends it as system.net/mailSettings say.
     /// </summary>
     public class EMailUtil
     {
@@ -17,7 +19,25 @@ namespace LibBasics
 
         public void Send()
         {
-            throw new NotImplementedException("EMailUtil.Send: mail sending is not written yet");
+            using (var message = new MailMessage())
+            using (var client = new SmtpClient())
+            {
+                message.From = new MailAddress(From);
+                foreach (string receiver in MailTo)
+                    message.To.Add(receiver);
+                message.Subject = Subject;
+                message.Body = Body ?? "";
+                if (!string.IsNullOrEmpty(HtmlBody))
+                    message.AlternateViews.Add(AlternateView.CreateAlternateViewFromString(HtmlBody, null, "text/html"));
+                string pickup = Config.Instanz.Emails.PickupDirectory;
+                if (!string.IsNullOrEmpty(pickup))
+                {
+                    Directory.CreateDirectory(pickup);
+                    client.DeliveryMethod = SmtpDeliveryMethod.SpecifiedPickupDirectory;
+                    client.PickupDirectoryLocation = pickup;
+                }
+                client.Send(message);
+            }
         }
     }
 }

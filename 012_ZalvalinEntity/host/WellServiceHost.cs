@@ -1,0 +1,49 @@
+using System;
+using System.Configuration;
+using System.ServiceModel;
+using System.Threading;
+using Zalvalin.Entity;
+
+namespace ZalvalinEntityHost
+{
+    /// <summary>The WellService this program serves: WellService's operations as they are.</summary>
+    public class ZalvalinEntityService : WellService
+    {
+    }
+
+    /// <summary>
+    /// Does the web server's part for WellService: serves ZalvalinEntityService over BasicHttpBinding
+    /// at the address of the setting WellService.Address, on the database of the connection string Zalvalin.
+    /// </summary>
+    public static class WellServiceHost
+    {
+        public static int Main(string[] args)
+        {
+            var address = new Uri(ConfigurationManager.AppSettings["WellService.Address"]);
+            using (ServiceHost host = Start(address, () => new LorreVex()))
+            {
+                Console.WriteLine("WellService listens on {0}; Enter stops it.", address);
+                if (Console.ReadLine() == null)
+                    Thread.Sleep(Timeout.Infinite);
+            }
+            return 0;
+        }
+
+        /// <summary>Opens ZalvalinEntityService at the address; each request works on a manager createManager makes.</summary>
+        public static ServiceHost Start(Uri address, Func<LorreVex> createManager)
+        {
+            var host = new ServiceHost(typeof(ZalvalinEntityService), address);
+            host.AddServiceEndpoint(typeof(IWellService), new BasicHttpBinding(), "");
+            host.Description.Behaviors.Add(new WellServiceBehavior(createManager));
+            // Mono's ServiceHost.Open leaves a transaction scope on the thread that opens the host (and
+            // Close completes it there), which then fails every connection that thread opens: the host
+            // is opened on a thread of its own.
+            Exception error = null;
+            var opening = new Thread(() => { try { host.Open(); } catch (Exception e) { error = e; } });
+            opening.Start();
+            opening.Join();
+            if (error != null) throw error;
+            return host;
+        }
+    }
+}

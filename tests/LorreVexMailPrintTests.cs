@@ -14,11 +14,6 @@ namespace Zalvalin.Tests
     /// <summary>LorreVex's mail (into a pickup directory) and print (templates into Temp), on a database from 012's schema.</summary>
     public class LorreVexMailPrintTests : IClassFixture<LorreVexMailPrintTests.Fixture>, IDisposable
     {
-        private class SharedManager : EntityManager
-        {
-            public static void Clear() { _Manager = null; }
-        }
-
         public class Fixture
         {
             public Fixture()

@@ -17,11 +17,6 @@ namespace Zalvalin.Tests
     /// </summary>
     public class WellServiceTests : IClassFixture<WellServiceTests.Fixture>, IDisposable
     {
-        private class SharedManager : EntityManager
-        {
-            public static void Clear() { _Manager = null; }
-        }
-
         public class Fixture : IDisposable
         {
             public static readonly Uri Address = new Uri("http://127.0.0.1:18201/WellService.svc");

@@ -1,10 +1,7 @@
 using System;
-using System.Collections.ObjectModel;
-using System.ServiceModel;
 using System.ServiceModel.Channels;
-using System.ServiceModel.Description;
-using System.ServiceModel.Dispatcher;
 using System.Text;
+using Zalvalin.Basics;
 
 namespace Zalvalin.Entity
 {
@@ -15,7 +12,7 @@ namespace Zalvalin.Entity
     /// headers "username" and "password" and chooses its language by "languagelocale", each value
     /// UTF-8 in base64 (as WellService.GetHeaderValue reads them).
     /// </summary>
-    public class WellServiceBehavior : IServiceBehavior, IDispatchMessageInspector
+    public class WellServiceBehavior : RequestPropertiesBehavior
     {
         private readonly Func<LorreVex> _createManager;
 
@@ -24,18 +21,11 @@ namespace Zalvalin.Entity
             _createManager = createManager;
         }
 
-        public void ApplyDispatchBehavior(ServiceDescription serviceDescription, ServiceHostBase serviceHostBase)
-        {
-            foreach (ChannelDispatcherBase channel in serviceHostBase.ChannelDispatchers)
-                foreach (EndpointDispatcher endpoint in ((ChannelDispatcher)channel).Endpoints)
-                    endpoint.DispatchRuntime.MessageInspectors.Add(this);
-        }
-
-        public object AfterReceiveRequest(ref Message request, IClientChannel channel, InstanceContext instanceContext)
+        protected override void SetProperties(MessageProperties properties)
         {
             LorreVex manager = _createManager();
             object http;
-            if (request.Properties.TryGetValue(HttpRequestMessageProperty.Name, out http))
+            if (properties.TryGetValue(HttpRequestMessageProperty.Name, out http))
             {
                 var headers = ((HttpRequestMessageProperty)http).Headers;
                 string locale = Header(headers["languagelocale"]);
@@ -50,26 +40,13 @@ namespace Zalvalin.Entity
                     manager.LoginPassword = password;
                 }
             }
-            request.Properties["EntityManager"] = manager;
-            request.Properties["UserProfile"] = manager.User;
-            return null;
+            properties["EntityManager"] = manager;
+            properties["UserProfile"] = manager.User;
         }
 
         private static string Header(string value)
         {
             return value == null ? null : Encoding.UTF8.GetString(Convert.FromBase64String(value));
-        }
-
-        public void BeforeSendReply(ref Message reply, object correlationState)
-        {
-        }
-
-        public void AddBindingParameters(ServiceDescription serviceDescription, ServiceHostBase serviceHostBase, Collection<ServiceEndpoint> endpoints, BindingParameterCollection bindingParameters)
-        {
-        }
-
-        public void Validate(ServiceDescription serviceDescription, ServiceHostBase serviceHostBase)
-        {
         }
     }
 }

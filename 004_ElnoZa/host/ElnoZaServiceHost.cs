@@ -2,6 +2,7 @@ using System;
 using System.Configuration;
 using System.ServiceModel;
 using System.Threading;
+using Zalvalin.Basics;
 using Zalvalin.Frame;
 
 namespace ElnoZa
@@ -27,18 +28,7 @@ namespace ElnoZa
         /// <summary>Opens ElnoZaService at the address; each request works on a manager createManager makes.</summary>
         public static ServiceHost Start(Uri address, Func<EntityManager> createManager)
         {
-            var host = new ServiceHost(typeof(ElnoZaService), address);
-            host.AddServiceEndpoint(typeof(IElnoZaService), new BasicHttpBinding(), "");
-            host.Description.Behaviors.Add(new EntityManagerBehavior(createManager));
-            // Mono's ServiceHost.Open leaves a transaction scope on the thread that opens the host (and
-            // Close completes it there), which then fails every connection that thread opens: the host
-            // is opened on a thread of its own.
-            Exception error = null;
-            var opening = new Thread(() => { try { host.Open(); } catch (Exception e) { error = e; } });
-            opening.Start();
-            opening.Join();
-            if (error != null) throw error;
-            return host;
+            return ServiceHosting.Open(typeof(ElnoZaService), typeof(IElnoZaService), address, new EntityManagerBehavior(createManager));
         }
     }
 }

@@ -1,9 +1,6 @@
 using System;
-using System.Collections.ObjectModel;
-using System.ServiceModel;
 using System.ServiceModel.Channels;
-using System.ServiceModel.Description;
-using System.ServiceModel.Dispatcher;
+using Zalvalin.Basics;
 using Zalvalin.Frame;
 
 namespace ElnoZa
@@ -13,7 +10,7 @@ namespace ElnoZa
     /// the service's Execute takes it from. Each request gets its own manager, so calls running
     /// at once share no unsaved entities.
     /// </summary>
-    public class EntityManagerBehavior : IServiceBehavior, IDispatchMessageInspector
+    public class EntityManagerBehavior : RequestPropertiesBehavior
     {
         private readonly Func<EntityManager> _createManager;
 
@@ -22,29 +19,9 @@ namespace ElnoZa
             _createManager = createManager;
         }
 
-        public void ApplyDispatchBehavior(ServiceDescription serviceDescription, ServiceHostBase serviceHostBase)
+        protected override void SetProperties(MessageProperties properties)
         {
-            foreach (ChannelDispatcherBase channel in serviceHostBase.ChannelDispatchers)
-                foreach (EndpointDispatcher endpoint in ((ChannelDispatcher)channel).Endpoints)
-                    endpoint.DispatchRuntime.MessageInspectors.Add(this);
-        }
-
-        public object AfterReceiveRequest(ref Message request, IClientChannel channel, InstanceContext instanceContext)
-        {
-            request.Properties["EntityManager"] = _createManager();
-            return null;
-        }
-
-        public void BeforeSendReply(ref Message reply, object correlationState)
-        {
-        }
-
-        public void AddBindingParameters(ServiceDescription serviceDescription, ServiceHostBase serviceHostBase, Collection<ServiceEndpoint> endpoints, BindingParameterCollection bindingParameters)
-        {
-        }
-
-        public void Validate(ServiceDescription serviceDescription, ServiceHostBase serviceHostBase)
-        {
+            properties["EntityManager"] = _createManager();
         }
     }
 }

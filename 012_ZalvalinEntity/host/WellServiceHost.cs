@@ -2,6 +2,7 @@ using System;
 using System.Configuration;
 using System.ServiceModel;
 using System.Threading;
+using Zalvalin.Basics;
 using Zalvalin.Entity;
 
 namespace ZalvalinEntityHost
@@ -32,18 +33,7 @@ namespace ZalvalinEntityHost
         /// <summary>Opens ZalvalinEntityService at the address; each request works on a manager createManager makes.</summary>
         public static ServiceHost Start(Uri address, Func<LorreVex> createManager)
         {
-            var host = new ServiceHost(typeof(ZalvalinEntityService), address);
-            host.AddServiceEndpoint(typeof(IWellService), new BasicHttpBinding(), "");
-            host.Description.Behaviors.Add(new WellServiceBehavior(createManager));
-            // Mono's ServiceHost.Open leaves a transaction scope on the thread that opens the host (and
-            // Close completes it there), which then fails every connection that thread opens: the host
-            // is opened on a thread of its own.
-            Exception error = null;
-            var opening = new Thread(() => { try { host.Open(); } catch (Exception e) { error = e; } });
-            opening.Start();
-            opening.Join();
-            if (error != null) throw error;
-            return host;
+            return ServiceHosting.Open(typeof(ZalvalinEntityService), typeof(IWellService), address, new WellServiceBehavior(createManager));
         }
     }
 }

@@ -2,6 +2,7 @@ using System;
 using System.Data.Common;
 using Npgsql;
 using Xunit;
+using Zalvalin.SqlServerStandIn;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
@@ -26,6 +27,16 @@ namespace Zalvalin.Tests
                 Execute(conn, "CREATE DATABASE " + name);
             }
             return new NpgsqlConnectionStringBuilder(Server) { Database = name, Pooling = false }.ConnectionString;
+        }
+
+        /// <summary>Points the SQL Server stand-in at this server; a Windows login logs in as its user.</summary>
+        public static void StandIn()
+        {
+            var server = new NpgsqlConnectionStringBuilder(Server);
+            SqlServerDataEngine.Host = server.Host;
+            SqlServerDataEngine.Port = server.Port;
+            SqlServerDataEngine.WindowsUser = server.Username;
+            SqlServerDataEngine.WindowsPassword = server.Password;
         }
 
         /// <summary>The same database through unixODBC's PostgreSQL driver.</summary>

@@ -25,11 +25,9 @@ namespace Zalvalin.Tests
         {
             public Fixture()
             {
-                var server = new NpgsqlConnectionStringBuilder(Database.Server);
-                SqlServerDataEngine.Host = server.Host;
-                SqlServerDataEngine.Port = server.Port;
-                SqlServerDataEngine.WindowsUser = User = server.Username;
-                SqlServerDataEngine.WindowsPassword = Password = server.Password;
+                Database.StandIn();
+                User = SqlServerDataEngine.WindowsUser;
+                Password = SqlServerDataEngine.WindowsPassword;
                 Source = Database.Create("dbmsform_source");
                 Database.Execute(Source, @"CREATE TABLE customer (id int CONSTRAINT pk_customer PRIMARY KEY, name varchar(50) NOT NULL);
 CREATE TABLE orders (id int CONSTRAINT pk_orders PRIMARY KEY, customer_id int CONSTRAINT fk_orders_customer REFERENCES customer(id), amount numeric(10,2));");

@@ -23,11 +23,9 @@ namespace Zalvalin.Tests
         {
             public Fixture()
             {
-                var server = new NpgsqlConnectionStringBuilder(Database.Server);
-                SqlServerDataEngine.Host = server.Host;
-                SqlServerDataEngine.Port = server.Port;
-                SqlServerDataEngine.WindowsUser = User = server.Username;
-                SqlServerDataEngine.WindowsPassword = Password = server.Password;
+                Database.StandIn();
+                User = SqlServerDataEngine.WindowsUser;
+                Password = SqlServerDataEngine.WindowsPassword;
                 ConnectionString = Database.Create("elnoza_program");
                 string dir = AppDomain.CurrentDomain.BaseDirectory;
                 while (!File.Exists(Path.Combine(dir, "Zalvalin.slnx"))) dir = Path.GetDirectoryName(dir.TrimEnd('/'));

@@ -2,12 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using Npgsql;
 using Xunit;
 using Zalvalin.Basics;
 using Zalvalin.Entity;
 using Zalvalin.Frame;
-using Zalvalin.SqlServerStandIn;
 
 namespace Zalvalin.Tests
 {
@@ -18,19 +16,9 @@ namespace Zalvalin.Tests
         {
             public Fixture()
             {
-                StandIn();
+                Database.StandIn();
                 LorreVexTests.Create("well_mail");
             }
-        }
-
-        /// <summary>The SQL Server stand-in reaches the test server.</summary>
-        public static void StandIn()
-        {
-            var server = new NpgsqlConnectionStringBuilder(Database.Server);
-            SqlServerDataEngine.Host = server.Host;
-            SqlServerDataEngine.Port = server.Port;
-            SqlServerDataEngine.WindowsUser = server.Username;
-            SqlServerDataEngine.WindowsPassword = server.Password;
         }
 
         public static string Templates

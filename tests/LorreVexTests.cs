@@ -8,7 +8,6 @@ using Xunit;
 using Zalvalin.Basics;
 using Zalvalin.Entity;
 using Zalvalin.Frame;
-using Zalvalin.SqlServerStandIn;
 
 namespace Zalvalin.Tests
 {
@@ -28,11 +27,7 @@ namespace Zalvalin.Tests
         {
             public Fixture()
             {
-                var server = new NpgsqlConnectionStringBuilder(Database.Server);
-                SqlServerDataEngine.Host = server.Host;
-                SqlServerDataEngine.Port = server.Port;
-                SqlServerDataEngine.WindowsUser = server.Username;
-                SqlServerDataEngine.WindowsPassword = server.Password;
+                Database.StandIn();
                 ConnectionString = Create("lorrevex_jobs");
             }
 

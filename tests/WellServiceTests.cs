@@ -25,7 +25,7 @@ namespace Zalvalin.Tests
 
             public Fixture()
             {
-                LorreVexMailPrintTests.StandIn();
+                Database.StandIn();
                 LorreVexTests.Create("well_service");
                 LorreVexTests.Use("well_service");
                 SharedManager.Clear();

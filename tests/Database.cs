@@ -1,7 +1,12 @@
 using System;
+using System.Collections.Generic;
 using System.Data.Common;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
 using Npgsql;
 using Xunit;
+using Zalvalin.Basics;
 using Zalvalin.SqlServerStandIn;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -27,6 +32,33 @@ namespace Zalvalin.Tests
                 Execute(conn, "CREATE DATABASE " + name);
             }
             return new NpgsqlConnectionStringBuilder(Server) { Database = name, Pooling = false }.ConnectionString;
+        }
+
+        /// <summary>The repository's root folder (where Zalvalin.slnx is).</summary>
+        public static string Root
+        {
+            get
+            {
+                string dir = AppDomain.CurrentDomain.BaseDirectory;
+                while (!File.Exists(Path.Combine(dir, "Zalvalin.slnx"))) dir = Path.GetDirectoryName(dir.TrimEnd('/'));
+                return dir;
+            }
+        }
+
+        /// <summary>Creates the database from 002's ElnoZa schema; returns its connection string.</summary>
+        public static string CreateElnoZa(string name)
+        {
+            string connectionString = Create(name);
+            Execute(connectionString, File.ReadAllText(Path.Combine(Root, "002_ElnoZa", "schema", "ElnoZa.postgres.sql")));
+            return connectionString;
+        }
+
+        /// <summary>The rows of the query through the framework's connector, each row's values joined by "|" (dates as yyyy-MM-ddTHH:mm:ss, nulls as NULL).</summary>
+        public static List<string> Rows(string connectionString, string sql, string provider = "Postgres")
+        {
+            using (var conn = new DbConnector(new DataConnection(connectionString) { Provider = provider }))
+            using (DbCursor cursor = conn.CreateCursor(sql))
+                return new SqlRowReader(cursor).Select(r => string.Join("|", r.Values.Select(v => v is DateTime d ? d.ToString("s") : v ?? "NULL" as object))).ToList();
         }
 
         /// <summary>Points the SQL Server stand-in at this server; a Windows login logs in as its user.</summary>
@@ -62,6 +94,40 @@ namespace Zalvalin.Tests
                 conn.Open();
                 Execute(conn, sql);
             }
+        }
+    }
+
+    /// <summary>The message boxes a form shows while an action runs, answered by a timer.</summary>
+    public static class MessageBoxes
+    {
+        /// <summary>Runs act; answers each box it shows with the next of answers (or closes it), onBox running first; returns how many it showed.</summary>
+        public static int Answer(Form form, Action act, Action onBox, params DialogResult[] answers)
+        {
+            int boxes = 0;
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f != form && f.Modal).ToList())
+                {
+                    DialogResult answer = boxes < answers.Length ? answers[boxes] : DialogResult.None;
+                    boxes++;
+                    onBox?.Invoke();
+                    Button button = box.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == answer.ToString());
+                    if (button != null) button.PerformClick();
+                    else box.Close();
+                }
+            };
+            timer.Start();
+            try
+            {
+                act();
+                Application.DoEvents();
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+            return boxes;
         }
     }
 

@@ -143,42 +143,5 @@ CREATE INDEX IX_orders_ordered ON orders(ordered);";
             Assert.IsType<OracleDatabaseFactory>(oracle.CreateFactory());
             Assert.Throws<NotSupportedException>(() => new DbConnector(new DataConnection("Data Source=orcl") { Provider = "Oracle" }));
         }
-
-        [Fact]
-        public void ZeichenComparesWithoutCaseAndNull()
-        {
-            Assert.True(Zeichen.Eq("Export", "EXPORT"));
-            Assert.False(Zeichen.Eq(null, ""));
-            Assert.True(Zeichen.EqNull(null, ""));
-            Assert.True(Zeichen.IsEntry("indexes", "Views, Indexes,IndexColumns"));
-            Assert.False(Zeichen.IsEntry(null, "Views"));
-            Assert.Equal("Order", Zeichen.Entry("sortmenu,Order", 1, ","));
-            Assert.Null(Zeichen.Entry("sortmenu", 1, ","));
-            Assert.Equal("sortmenu,menu", Zeichen.AppendEntry("sortmenu", "menu"));
-            Assert.Equal(-1, Zeichen.IndexOf(null, "@"));
-        }
-
-        [Fact]
-        public void SqlRowReadsByAnyCaseAndMissingAsNull()
-        {
-            var row = new SqlRow();
-            row["is_nullable"] = "YES";
-            row["Data_Type"] = DBNull.Value;
-
-            Assert.True(row.GetBoolean("IS_NULLABLE"));
-            Assert.Null(row["DATA_TYPE"]);
-            Assert.Null(row["NOT_THERE"]);
-            Assert.Equal(0, row.GetInt32("NOT_THERE"));
-        }
-
-        [Fact]
-        public void WhereClauseTakesNameValuePairs()
-        {
-            var where = new SqlWhereClause("WHERE A = @a AND B = @b", "@a", 1, "@b", null);
-
-            Assert.Equal(new[] { "@a", "@b" }, where.Parameters.Select(p => p.Name));
-            Assert.Null(where.Parameters[1].Value);
-            Assert.Equal(new object[] { 7 }, new SqlWhereClause("WHERE A = @a", new object[] { "@a", 7 }).Parameters.Select(p => p.Value));
-        }
     }
 }

@@ -6,7 +6,6 @@ using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
 using System.Windows.Forms;
-using Npgsql;
 using Xunit;
 using Zalvalin.Dbms;
 using Zalvalin.SqlServerStandIn;
@@ -77,37 +76,10 @@ CREATE TABLE orders (id int CONSTRAINT pk_orders PRIMARY KEY, customer_id int CO
         private bool ActionsEnabled => Field<Button>("cmdActualizeDatabase").Enabled && Field<Button>("cmdGenScript").Enabled && Field<Button>("cmdMoreActions").Enabled;
 
         /// <summary>Runs act; answers each message box it shows with the next of answers (or closes it); returns how many it showed.</summary>
-        private int Answering(Action act, params DialogResult[] answers) => Answering(act, null, answers);
+        private int Answering(Action act, params DialogResult[] answers) => MessageBoxes.Answer(_form, act, null, answers);
 
         /// <summary>As above; onBox runs before each box is answered.</summary>
-        private int Answering(Action act, Action onBox, params DialogResult[] answers)
-        {
-            int boxes = 0;
-            var timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f != _form && f.Modal).ToList())
-                {
-                    DialogResult answer = boxes < answers.Length ? answers[boxes] : DialogResult.None;
-                    boxes++;
-                    onBox?.Invoke();
-                    Button button = box.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == answer.ToString());
-                    if (button != null) button.PerformClick();
-                    else box.Close();
-                }
-            };
-            timer.Start();
-            try
-            {
-                act();
-                Application.DoEvents();
-            }
-            finally
-            {
-                timer.Dispose();
-            }
-            return boxes;
-        }
+        private int Answering(Action act, Action onBox, params DialogResult[] answers) => MessageBoxes.Answer(_form, act, onBox, answers);
 
         private void Click(Button button) => button.PerformClick();
 
@@ -122,18 +94,8 @@ CREATE TABLE orders (id int CONSTRAINT pk_orders PRIMARY KEY, customer_id int CO
             Field<ContextMenuStrip>("MoreActionsMenu").Items.Cast<ToolStripItem>().Single(i => i.Text == name).PerformClick();
         }
 
-        private static List<string> Tables(string connection)
-        {
-            var names = new List<string>();
-            using (var conn = new NpgsqlConnection(connection))
-            {
-                conn.Open();
-                using (var command = new NpgsqlCommand("SELECT table_name FROM information_schema.tables WHERE table_schema = 'public' ORDER BY 1", conn))
-                using (var reader = command.ExecuteReader())
-                    while (reader.Read()) names.Add(reader.GetString(0));
-            }
-            return names;
-        }
+        private static List<string> Tables(string connection) =>
+            Database.Rows(connection, "SELECT table_name FROM information_schema.tables WHERE table_schema = 'public' ORDER BY 1");
 
         /// <summary>The source's schema XML, written by the form's own "Schema exportieren".</summary>
         private void ExportSource()
@@ -224,11 +186,7 @@ CREATE TABLE orders (id int CONSTRAINT pk_orders PRIMARY KEY, customer_id int CO
             Assert.Equal(0, Answering(() => MoreAction("Prozeduren aktualisieren")));
             Assert.Contains("Prozeduren aktualisieren: 1 changes", Log);
             Database.Execute(target, "INSERT INTO item VALUES (1, 5), (2, 50); CALL clear_items()");
-            using (var conn = new NpgsqlConnection(target))
-            {
-                conn.Open();
-                Assert.Equal(0L, new NpgsqlCommand("SELECT count(*) FROM cheap_item", conn).ExecuteScalar());
-            }
+            Assert.Equal(new[] { "0" }, Database.Rows(target, "SELECT count(*) FROM cheap_item"));
         }
 
         [Fact]

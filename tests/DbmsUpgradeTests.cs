@@ -40,12 +40,8 @@ INSERT INTO customer (name, born, balance) VALUES ('Anna', '2020-01-02 03:04:05'
                 return new RdbmsController().ReadModel(conn);
         }
 
-        private static List<string> Rows(string provider, string connection, string table)
-        {
-            using (var conn = new DbConnector(new DataConnection(connection) { Provider = provider }))
-            using (DbCursor cursor = conn.CreateCursor("SELECT * FROM " + table + " ORDER BY 1"))
-                return new SqlRowReader(cursor).Select(r => string.Join("|", r.Values.Select(v => v is DateTime d ? d.ToString("s") : v ?? "NULL" as object))).ToList();
-        }
+        private static List<string> Rows(string provider, string connection, string table) =>
+            Database.Rows(connection, "SELECT * FROM " + table + " ORDER BY 1", provider);
 
         private static RdbmsController Controller(string connection, string schema, string output = null)
         {

@@ -1,11 +1,9 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using ElnoZa;
-using Npgsql;
 using Xunit;
 using Zalvalin.Basics;
 using Zalvalin.SqlServerStandIn;
@@ -26,10 +24,7 @@ namespace Zalvalin.Tests
                 Database.StandIn();
                 User = SqlServerDataEngine.WindowsUser;
                 Password = SqlServerDataEngine.WindowsPassword;
-                ConnectionString = Database.Create("elnoza_program");
-                string dir = AppDomain.CurrentDomain.BaseDirectory;
-                while (!File.Exists(Path.Combine(dir, "Zalvalin.slnx"))) dir = Path.GetDirectoryName(dir.TrimEnd('/'));
-                Database.Execute(ConnectionString, File.ReadAllText(Path.Combine(dir, "002_ElnoZa/schema/ElnoZa.postgres.sql")));
+                ConnectionString = Database.CreateElnoZa("elnoza_program");
                 Database.Execute(ConnectionString, "INSERT INTO Person.BusinessEntity (BusinessEntityID) VALUES (1), (2), (3), (4), (5)");
             }
 
@@ -68,30 +63,7 @@ INSERT INTO Person.Person (BusinessEntityID, PersonType, FirstName, LastName) VA
         private DataGridView Grid => Field<DataGridView>("grid");
 
         /// <summary>Presses a button; returns how many message boxes it showed (each is closed by a timer).</summary>
-        private int Press(string button)
-        {
-            int boxes = 0;
-            var timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f != _form && f.Modal).ToList())
-                {
-                    boxes++;
-                    box.Close();
-                }
-            };
-            timer.Start();
-            try
-            {
-                Field<Button>(button).PerformClick();
-                Application.DoEvents();
-            }
-            finally
-            {
-                timer.Dispose();
-            }
-            return boxes;
-        }
+        private int Press(string button) => MessageBoxes.Answer(_form, () => Field<Button>(button).PerformClick(), null);
 
         /// <summary>Types a cell as the user does: begin editing, enter the text, end editing.</summary>
         private void Type(int row, int column, string text)
@@ -109,19 +81,7 @@ INSERT INTO Person.Person (BusinessEntityID, PersonType, FirstName, LastName) VA
                 .Select(r => r.Cells["FirstName"].Value + " " + r.Cells["LastName"].Value).ToList();
         }
 
-        private List<string> Query(string sql)
-        {
-            var rows = new List<string>();
-            using (var conn = new NpgsqlConnection(_db.ConnectionString))
-            {
-                conn.Open();
-                using (var command = new NpgsqlCommand(sql, conn))
-                using (var reader = command.ExecuteReader())
-                    while (reader.Read())
-                        rows.Add(string.Join("|", Enumerable.Range(0, reader.FieldCount).Select(reader.GetValue)));
-            }
-            return rows;
-        }
+        private List<string> Query(string sql) => Database.Rows(_db.ConnectionString, sql);
 
         [Fact]
         public void ConnectListsThePersonsMatchingTheFilterOrderedByName()

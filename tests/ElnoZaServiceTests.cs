@@ -24,10 +24,7 @@ namespace Zalvalin.Tests
 
         public ElnoZaServiceFixture()
         {
-            string dir = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(dir, "Zalvalin.slnx"))) dir = Path.GetDirectoryName(dir);
-            string connectionString = Database.Create("wcf_elnoza");
-            Database.Execute(connectionString, File.ReadAllText(Path.Combine(dir, "002_ElnoZa", "schema", "ElnoZa.postgres.sql")));
+            string connectionString = Database.CreateElnoZa("wcf_elnoza");
             _host = ElnoZaServiceHost.Start(Address, () =>
             {
                 Interlocked.Increment(ref ManagersCreated);

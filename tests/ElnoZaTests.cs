@@ -14,21 +14,10 @@ namespace Zalvalin.Tests
     {
         public ElnoZaDatabase()
         {
-            ConnectionString = Database.Create("elnoza_tests");
-            Database.Execute(ConnectionString, File.ReadAllText(Path.Combine(Root, "002_ElnoZa", "schema", "ElnoZa.postgres.sql")));
+            ConnectionString = Database.CreateElnoZa("elnoza_tests");
         }
 
         public string ConnectionString { get; private set; }
-
-        private static string Root
-        {
-            get
-            {
-                string dir = AppDomain.CurrentDomain.BaseDirectory;
-                while (!File.Exists(Path.Combine(dir, "Zalvalin.slnx"))) dir = Path.GetDirectoryName(dir);
-                return dir;
-            }
-        }
     }
 
     /// <summary>The ElnoZa library's jobs through AdvEntityManager, as a program uses it, and the Frame rules under them.</summary>
@@ -345,11 +334,7 @@ namespace Zalvalin.Tests
             Assert.Equal("Wired", m.GetAddress(saved.AddressId).City);
         }
 
-        private long Count(string table)
-        {
-            using (var conn = new DbConnector(new DataConnection(_db.ConnectionString) { Provider = "Postgres" }))
-            using (DbCursor cursor = conn.CreateCursor("SELECT count(*) FROM " + (table.Contains(".") ? table : "Person." + table)))
-                return Convert.ToInt64(cursor.ExecuteScalar());
-        }
+        private long Count(string table) =>
+            long.Parse(Database.Rows(_db.ConnectionString, "SELECT count(*) FROM " + (table.Contains(".") ? table : "Person." + table)).Single());
     }
 }

@@ -21,15 +21,7 @@ namespace Zalvalin.Tests
             }
         }
 
-        public static string Templates
-        {
-            get
-            {
-                string dir = AppDomain.CurrentDomain.BaseDirectory;
-                while (!File.Exists(Path.Combine(dir, "Zalvalin.slnx"))) dir = Path.GetDirectoryName(dir.TrimEnd('/'));
-                return Path.Combine(dir, "012_ZalvalinEntity", "Templates");
-            }
-        }
+        public static string Templates => Path.Combine(Database.Root, "012_ZalvalinEntity", "Templates");
 
         private readonly LorreVex m;
         private readonly string _pickup = Path.Combine(Path.GetTempPath(), "well_mail_" + Guid.NewGuid().ToString("N"));

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using Npgsql;
 using Xunit;
 using Zalvalin.Basics;
 using Zalvalin.Entity;
@@ -38,9 +37,7 @@ namespace Zalvalin.Tests
         public static string Create(string name)
         {
             string connectionString = Database.Create(name);
-            string dir = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(dir, "Zalvalin.slnx"))) dir = Path.GetDirectoryName(dir.TrimEnd('/'));
-            Database.Execute(connectionString, File.ReadAllText(Path.Combine(dir, "012_ZalvalinEntity/schema/ZalvalinEntity.postgres.sql")));
+            Database.Execute(connectionString, File.ReadAllText(Path.Combine(Database.Root, "012_ZalvalinEntity/schema/ZalvalinEntity.postgres.sql")));
             return connectionString;
         }
 
@@ -65,15 +62,7 @@ namespace Zalvalin.Tests
             m = LorreVex.Manager;
         }
 
-        private long Count(string sql)
-        {
-            using (var conn = new NpgsqlConnection(_db.ConnectionString))
-            {
-                conn.Open();
-                using (var command = new NpgsqlCommand(sql, conn))
-                    return Convert.ToInt64(command.ExecuteScalar());
-            }
-        }
+        private long Count(string sql) => long.Parse(Database.Rows(_db.ConnectionString, sql).Single());
 
         private static object Sample(EntityField field, int n)
         {

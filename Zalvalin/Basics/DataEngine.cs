@@ -71,10 +71,7 @@ namespace Zalvalin.Basics
             var engines = new List<IDataEngine>();
             foreach (Assembly assembly in assemblies)
             {
-                Type[] types;
-                try { types = assembly.GetTypes(); }
-                catch (ReflectionTypeLoadException e) { types = e.Types.Where(t => t != null).ToArray(); }
-                foreach (Type type in types)
+                foreach (Type type in TypeUtil.GetTypes(assembly))
                 {
                     if (type.IsAbstract || !typeof(IDataEngine).IsAssignableFrom(type)) continue;
                     if (type.GetCustomAttributes(typeof(DataEngineAttribute), false).Length == 0) continue;

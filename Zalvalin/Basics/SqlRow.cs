@@ -44,12 +44,6 @@ namespace Zalvalin.Basics
             object value = this[key];
             return value == null ? 0 : Convert.ToInt32(value);
         }
-
-        public long GetInt64(string key)
-        {
-            object value = this[key];
-            return value == null ? 0L : Convert.ToInt64(value);
-        }
     }
 
     /// <summary>All rows of a query, a data reader or a schema table, read at once.</summary>

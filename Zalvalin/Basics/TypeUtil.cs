@@ -13,6 +13,13 @@ namespace Zalvalin.Basics
     /// <summary>Reads properties and calls methods by name.</summary>
     public static class TypeUtil
     {
+        /// <summary>The types of the assembly that load; those whose references are missing are left out.</summary>
+        public static Type[] GetTypes(Assembly assembly)
+        {
+            try { return assembly.GetTypes(); }
+            catch (ReflectionTypeLoadException e) { return e.Types.Where(t => t != null).ToArray(); }
+        }
+
         /// <summary>The public instance properties of the type; inherited ones too where withBase is set.</summary>
         public static FieldList GetFields(Type type, bool withBase)
         {

@@ -5,9 +5,9 @@ using Zalvalin.Basics;
 namespace Zalvalin.Dbms
 {
     /// <summary>
-    /// The schema tool's command line: the command first, then options written -name value or
-    /// -name=value (-provider, -connection, -server, -database, -user, -password, -integrated,
-    /// -schema, -output, -table, -ignore, -ignorenamespaces, -filter, -filternamespaces).
+    /// The schema tool's command line: the command first, then options written -name value
+    /// (-provider, -connection, -server, -database, -user, -password, -integrated, -schema,
+    /// -output, -table, -ignore, -ignorenamespaces, -filter, -filternamespaces).
     /// The object filters are kept for the whole program, as the schema readers read them.
     /// </summary>
     public class CommandArgs
@@ -19,22 +19,15 @@ namespace Zalvalin.Dbms
             for (int i = 0; i < args.Length; i++)
             {
                 string arg = args[i];
-                if (!arg.StartsWith("-") && !arg.StartsWith("/"))
+                if (!arg.StartsWith("-"))
                 {
                     if (Command == null) Command = arg;
                     continue;
                 }
-                string name = arg.TrimStart('-', '/');
                 string value = "true";
-                int split = name.IndexOfAny(new[] { '=', ':' });
-                if (split > 0)
-                {
-                    value = name.Substring(split + 1);
-                    name = name.Substring(0, split);
-                }
-                else if (i + 1 < args.Length && !args[i + 1].StartsWith("-"))
+                if (i + 1 < args.Length && !args[i + 1].StartsWith("-"))
                     value = args[++i];
-                _options[name] = value;
+                _options[arg.TrimStart('-')] = value;
             }
             IgnoreObjects = Get("ignore");
             IgnoreNamespaces = Get("ignorenamespaces");

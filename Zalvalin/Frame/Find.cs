@@ -105,11 +105,7 @@ namespace Zalvalin.Frame
 
         private static IEnumerable<Type> Subclasses(Type baseType)
         {
-            return AppDomain.CurrentDomain.GetAssemblies().SelectMany(a =>
-            {
-                try { return a.GetTypes(); }
-                catch (System.Reflection.ReflectionTypeLoadException e) { return e.Types.Where(t => t != null).ToArray(); }
-            }).Where(t => baseType.IsAssignableFrom(t) && !t.IsAbstract);
+            return AppDomain.CurrentDomain.GetAssemblies().SelectMany(TypeUtil.GetTypes).Where(t => baseType.IsAssignableFrom(t) && !t.IsAbstract);
         }
 
         /// <summary>An empty search of the group's entity.</summary>
@@ -126,9 +122,7 @@ namespace Zalvalin.Frame
         {
             foreach (FindResult result in find.Results)
             {
-                IWebEntityFactory factory = _manager.GetFactory(result.EntityName);
-                Ensure.IsNotNull(factory, "No factory for entity {0}", result.EntityName);
-                result.Items = factory.GetEntities(null, result.GetWhereClause(find)).ToArray();
+                result.Items = EntityProvider.Factory(_manager, result.EntityName).GetEntities(null, result.GetWhereClause(find)).ToArray();
             }
             foreach (Type type in Subclasses(typeof(FindPool)))
             {

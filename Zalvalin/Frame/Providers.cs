@@ -9,7 +9,8 @@ namespace Zalvalin.Frame
     /// <summary>Entities by entity name, through the manager's factories.</summary>
     public static class EntityProvider
     {
-        private static IWebEntityFactory Factory(EntityManager manager, string entityName)
+        /// <summary>The manager's factory of the entity; throws where it has none.</summary>
+        internal static IWebEntityFactory Factory(EntityManager manager, string entityName)
         {
             IWebEntityFactory factory = manager.GetFactory(entityName);
             Ensure.IsNotNull(factory, "No factory for entity {0}", entityName);
@@ -52,9 +53,7 @@ namespace Zalvalin.Frame
 
         public IMenu GetEntityMenu(string entityName, WebEntity item, string reason)
         {
-            IWebEntityFactory factory = _manager.GetFactory(entityName);
-            Ensure.IsNotNull(factory, "No factory for entity {0}", entityName);
-            return factory.GetMenuList(entityName, item, reason);
+            return EntityProvider.Factory(_manager, entityName).GetMenuList(entityName, item, reason);
         }
     }
 
@@ -70,8 +69,7 @@ namespace Zalvalin.Frame
 
         public EntityFieldList GetEntityMembers(string entityName, WebEntity item, string reason)
         {
-            IWebEntityFactory factory = _manager.GetFactory(entityName);
-            Ensure.IsNotNull(factory, "No factory for entity {0}", entityName);
+            IWebEntityFactory factory = EntityProvider.Factory(_manager, entityName);
             var fields = new EntityFieldList();
             foreach (EntityField field in factory.Properties.InOrder)
             {
@@ -91,10 +89,7 @@ namespace Zalvalin.Frame
             var types = new List<Type>();
             foreach (Assembly assembly in AppDomain.CurrentDomain.GetAssemblies())
             {
-                Type[] all;
-                try { all = assembly.GetTypes(); }
-                catch (ReflectionTypeLoadException e) { all = e.Types.Where(t => t != null).ToArray(); }
-                types.AddRange(all.Where(t => !t.IsAbstract && !t.ContainsGenericParameters
+                types.AddRange(TypeUtil.GetTypes(assembly).Where(t => !t.IsAbstract && !t.ContainsGenericParameters
                     && (typeof(WebEntity).IsAssignableFrom(t) || typeof(IWebEntityList).IsAssignableFrom(t))));
             }
             return types;

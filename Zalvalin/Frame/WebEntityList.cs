@@ -59,11 +59,6 @@ namespace Zalvalin.Frame
             get { return Items; }
         }
 
-        public bool Remove(T item)
-        {
-            return Items.Remove(item);
-        }
-
         public void Clear()
         {
             Items.Clear();

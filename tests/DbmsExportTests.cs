@@ -2,6 +2,7 @@ using System;
 using System.Data.SQLite;
 using System.IO;
 using System.Linq;
+using Npgsql;
 using Xunit;
 using Zalvalin.Basics;
 using Zalvalin.Dbms;
@@ -59,6 +60,21 @@ CREATE INDEX IX_orders_ordered ON orders(ordered);";
             Assert.Equal("ordered", orders.Indexes.Single(i => i.Name == "ix_orders_ordered").Columns.Single().Name);
             // The reader's own fitting ran: the schema is dropped from every table.
             Assert.All(model.Tables, t => Assert.Null(t.TABLE_SCHEMA));
+        }
+
+        /// <summary>ZalvalinDbms.exe in its own folder with its own settings, pointed at the test server.</summary>
+        [Fact]
+        public void ExportThroughTheProgramsSqlServerLogin()
+        {
+            Postgres();
+            var server = new NpgsqlConnectionStringBuilder(Database.Server);
+            string bin = AppDomain.CurrentDomain.BaseDirectory.Replace("tests/bin/", "001_ZalvalinDbms/bin/"), config = Path.GetTempFileName(), file = Path.GetTempFileName();
+            File.WriteAllText(config, File.ReadAllText(Path.Combine(bin, "ZalvalinDbms.exe.config"))
+                .Replace("\"localhost\"", "\"" + server.Host + "\"").Replace("\"5432\"", "\"" + server.Port + "\""));
+            AppDomain program = AppDomain.CreateDomain("ZalvalinDbms", null, new AppDomainSetup { ApplicationBase = bin, ConfigurationFile = config });
+            try { program.ExecuteAssembly(Path.Combine(bin, "ZalvalinDbms.exe"), new[] { "export", "-server", "localhost", "-database", "zalvalin_export", "-user", server.Username, "-password", server.Password, "-schema", file }); }
+            finally { AppDomain.Unload(program); }
+            Assert.Equal(new[] { "customer", "orders" }, DatabaseModel.ImportRdbms(file).Tables.Select(t => t.Name).OrderBy(n => n));
         }
 
         [Fact]

@@ -30,7 +30,8 @@ namespace Zalvalin.Tests
                 Password = SqlServerDataEngine.WindowsPassword;
                 Source = Database.Create("dbmsform_source");
                 Database.Execute(Source, @"CREATE TABLE customer (id int CONSTRAINT pk_customer PRIMARY KEY, name varchar(50) NOT NULL);
-CREATE TABLE orders (id int CONSTRAINT pk_orders PRIMARY KEY, customer_id int CONSTRAINT fk_orders_customer REFERENCES customer(id), amount numeric(10,2));");
+CREATE TABLE orders (id int CONSTRAINT pk_orders PRIMARY KEY, customer_id int CONSTRAINT fk_orders_customer REFERENCES customer(id), amount numeric(10,2));
+CREATE INDEX ix_orders_customer ON orders(customer_id);");
                 Browser = SqlBrowser.Start();
             }
 
@@ -160,6 +161,15 @@ CREATE TABLE orders (id int CONSTRAINT pk_orders PRIMARY KEY, customer_id int CO
         }
 
         [Fact]
+        public void IncompleteLoginStopsAfterItsMessage()
+        {
+            _form.DatabaseName = "";
+            Assert.Equal(1, Answering(() => Click(Field<Button>("cmdTestConnection"))));
+            Assert.DoesNotContain("Anmeldung erfolgreich", Log);
+            Assert.False(ActionsEnabled);
+        }
+
+        [Fact]
         public void DatabaseDropDownListsTheServersDatabasesAndAnotherServerClearsIt()
         {
             Database.Create("dbmsform_listed");
@@ -187,7 +197,7 @@ CREATE TABLE orders (id int CONSTRAINT pk_orders PRIMARY KEY, customer_id int CO
             Assert.Equal(0, Answering(() => Click(Field<Button>("cmdActualizeDatabase"))));
             Assert.Equal(new[] { "customer", "orders" }, Tables(target));
             Assert.Contains("CREATE TABLE [public].[customer]", Log);
-            Assert.Contains("Datenbank aktualisieren: 3 changes", Log);
+            Assert.Contains("Datenbank aktualisieren: 4 changes", Log);
 
             // The script of what differs; an existing script is replaced only after a Yes.
             Database.Execute(target, "DROP TABLE orders");
@@ -207,6 +217,39 @@ CREATE TABLE orders (id int CONSTRAINT pk_orders PRIMARY KEY, customer_id int CO
             Assert.Equal(0, Answering(() => Click(Field<Button>("cmdTestConnection"))));
             Assert.Equal(1, Answering(() => MoreAction("Schema exportieren"), DialogResult.Yes));
             Assert.Equal(new[] { "customer" }, DatabaseModel.ImportRdbms(_form.SchemaFile).Tables.Select(t => t.Name));
+        }
+
+        [Fact]
+        public void UpgradeAltersAWidenedColumn()
+        {
+            ExportSource();
+            string target = Database.Create("dbmsform_alter");
+            Database.Execute(target, "CREATE TABLE customer (id int CONSTRAINT pk_customer PRIMARY KEY, name varchar(20) NULL)");
+            Login("dbmsform_alter");
+            Assert.Equal(0, Answering(() => Click(Field<Button>("cmdActualizeDatabase"))));
+            Assert.Contains("ALTER TABLE [public].[customer] ALTER COLUMN [name] character varying(50) NOT NULL", Log);
+            Assert.Equal(0, Answering(() => Click(Field<Button>("cmdGenScript"))));
+            Assert.Equal("", File.ReadAllText(_form.SqlScriptFile));
+        }
+
+        /// <summary>The views of the form's own schema export: a second run changes nothing, a changed view is made again.</summary>
+        [Fact]
+        public void ViewsUpgradeAgainChangesOnlyAChangedView()
+        {
+            string target = Database.Create("dbmsform_views");
+            Database.Execute(target, "CREATE TABLE item (id int, price numeric(10,2)); CREATE VIEW cheap_item AS SELECT id FROM item WHERE price < 10");
+            Login("dbmsform_views");
+            MoreAction("Schema exportieren");
+            Assert.Equal(0, Answering(() => MoreAction("Sichten aktualisieren")));
+            Assert.Contains("Sichten aktualisieren: 0 changes", Log);
+
+            DatabaseModel model = DatabaseModel.ImportRdbms(_form.SchemaFile);
+            model.Views.Single().VIEW_DEFINITION = "SELECT id FROM item WHERE price < 20";
+            model.ExportRdbms(_form.SchemaFile);
+            Assert.Equal(0, Answering(() => MoreAction("Sichten aktualisieren")));
+            Assert.Contains("DROP VIEW cheap_item", Log);
+            Assert.Contains("CREATE VIEW cheap_item AS SELECT id FROM item WHERE price < 20", Log);
+            Assert.Contains("Sichten aktualisieren: 2 changes", Log);
         }
 
         [Fact]
@@ -239,7 +282,7 @@ CREATE TABLE orders (id int CONSTRAINT pk_orders PRIMARY KEY, customer_id int CO
             _form.DatabaseName = "dbmsform_start";
             int changes = 0;
             Assert.Equal(0, Answering(() => changes = _form.StartUpdate()));
-            Assert.Equal(3, changes);
+            Assert.Equal(4, changes);
             Assert.Equal(new[] { "customer", "orders" }, Tables(target));
             Assert.Equal(0, Answering(() => changes = _form.StartUpdate()));
             Assert.Equal(0, changes);

@@ -106,6 +106,7 @@ namespace Zalvalin.Dbms
                 if (string.IsNullOrEmpty(cmbDatabase.Text) || string.IsNullOrEmpty(cmbServer.Text))
                 {
                     MessageBox.Show("Angaben sind nicht vollständig");
+                    return;
                 }
 
                 using (new Waiting(this))

@@ -239,7 +239,8 @@ namespace Zalvalin.Dbms
             return table;
         }
 
-        private static readonly Dictionary<string, string> InformationSchema = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase)
+        /// <summary>The query of each collection; an engine's factory may add its own.</summary>
+        protected readonly Dictionary<string, string> InformationSchema = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase)
         {
             { "Tables", "SELECT TABLE_CATALOG, TABLE_SCHEMA, TABLE_NAME, TABLE_TYPE FROM INFORMATION_SCHEMA.TABLES" },
             { "Columns", "SELECT * FROM INFORMATION_SCHEMA.COLUMNS" },

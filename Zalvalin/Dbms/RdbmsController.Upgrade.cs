@@ -19,7 +19,7 @@ namespace Zalvalin.Dbms
             return Run(mode, GenUpgradeSql);
         }
 
-        /// <summary>Creates the schema files' views missing in the database; recreate drops and creates them all.</summary>
+        /// <summary>Creates the schema files' views missing in the database and makes those whose definition changed again; recreate drops and creates them all.</summary>
         public int UpgradeViews(bool recreate, UpgradeMode mode = UpgradeMode.RealUpgrade)
         {
             return Run(mode, (factory, target, live) => GenRoutineSql(target.Views, live.Views, recreate, "VIEW"));
@@ -86,14 +86,20 @@ namespace Zalvalin.Dbms
             var sql = new List<string>();
             foreach (T item in target)
             {
-                bool exists = live.Exists(o => Zeichen.Eq(o.Name, item.Name));
-                if (exists && !recreate) continue;
-                if (exists) sql.Add("DROP " + kind + " " + item.Name);
-                string definition = ((item as View)?.VIEW_DEFINITION ?? (item as Procedure)?.ROUTINE_DEFINITION ?? string.Empty).Trim();
-                // SQL Server and SQLite keep the whole CREATE statement, PostgreSQL a view's query alone.
-                sql.Add(Zeichen.StartsWith(definition, "CREATE") ? definition : "CREATE " + kind + " " + item.Name + " AS " + definition);
+                T old = live.Find(o => Zeichen.Eq(o.Name, item.Name));
+                // A view whose definition differs from the database's is made again.
+                if (old != null && !recreate && (kind != "VIEW" || GenCreateSql(old, kind) == GenCreateSql(item, kind))) continue;
+                if (old != null) sql.Add("DROP " + kind + " " + item.Name);
+                sql.Add(GenCreateSql(item, kind));
             }
             return sql;
+        }
+
+        private static string GenCreateSql(DbmsObject item, string kind)
+        {
+            string definition = ((item as View)?.VIEW_DEFINITION ?? (item as Procedure)?.ROUTINE_DEFINITION ?? string.Empty).Trim();
+            // SQL Server and SQLite keep the whole CREATE statement, PostgreSQL a view's query alone.
+            return Zeichen.StartsWith(definition, "CREATE") ? definition : "CREATE " + kind + " " + item.Name + " AS " + definition;
         }
 
         /// <summary>

@@ -3,8 +3,8 @@
 // (SqlConnectionStringBuilder: Data Source, Initial Catalog, Integrated Security or User ID and
 // Password) and hands the work on to the local PostgreSQL through Npgsql. Commands render the few
 // T-SQL constructs the project's own SQL uses (see SqlServerStandInCommand.Render); setup.sql beside
-// this file makes what the PostgreSQL side needs (sys.objects, sys.iif) and must have run in each
-// database reached.
+// this file makes what the PostgreSQL side needs (sys.objects, sys.iif, the sys views of tables
+// and indexes) and must have run in each database reached.
 //
 // Settings (appSettings of the program's .config file):
 //   SqlServerStandIn.Host            the PostgreSQL host every Data Source reaches (default localhost)
@@ -68,10 +68,11 @@ namespace Zalvalin.SqlServerStandIn
             return new SqlServerStandInConnection(connString);
         }
 
-        /// <summary>The base factory reads INFORMATION_SCHEMA, which SQL Server and PostgreSQL share.</summary>
+        /// <summary>The SQL Server reader: INFORMATION_SCHEMA, which SQL Server and PostgreSQL share, and the
+        /// sys catalogue views that setup.sql makes.</summary>
         public object CreateFactory()
         {
-            return new DatabaseFactory();
+            return new SqlServerDatabaseFactory();
         }
 
         public DataConnection ToDataConnection(string connString)

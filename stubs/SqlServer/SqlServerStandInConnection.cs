@@ -126,6 +126,8 @@ namespace Zalvalin.SqlServerStandIn
 
         private static readonly Regex TopCount = new Regex(@"\G\s*(?:\(\s*(\d+|@\w+)\s*\)|(\d+))");
 
+        private static readonly Regex AlterColumn = new Regex(@"^(\s*ALTER\s+TABLE\s+.+?\s+ALTER\s+COLUMN\s+)(\[[^\]]*\]|\w+)\s+(.+?)\s+(NOT\s+)?NULL\s*;?\s*$", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+
         private static readonly Regex OutputList = new Regex(@"\G\s*(INSERTED\.(?:\[[^\]]*\]|\w+)(?:\s*,\s*INSERTED\.(?:\[[^\]]*\]|\w+))*)", RegexOptions.IgnoreCase);
 
         /// <summary>
@@ -134,12 +136,15 @@ namespace Zalvalin.SqlServerStandIn
         /// [Database Version], keeps its case as PostgreSQL keeps it quoted), SELECT TOP n becomes a LIMIT n
         /// at the statement's end, OUTPUT INSERTED.a, INSERTED.b (the entity factories' INSERT)
         /// becomes RETURNING a, b at the end, LIKE becomes ILIKE (SQL Server's default collation
-        /// ignores case), IIF( calls sys.iif( from setup.sql. sys.objects is a view of setup.sql.
-        /// Quoted text and comments stay as they are.
+        /// ignores case), IIF( calls sys.iif( from setup.sql, ALTER TABLE t ALTER COLUMN c type [NOT] NULL
+        /// becomes ALTER COLUMN c TYPE type, ALTER COLUMN c SET (DROP) NOT NULL. sys.objects and the
+        /// other sys views are views of setup.sql. Quoted text and comments stay as they are.
         /// </summary>
         private static string Render(string sql)
         {
             if (string.IsNullOrEmpty(sql)) return sql;
+            sql = AlterColumn.Replace(sql, m => m.Groups[1].Value + m.Groups[2].Value + " TYPE " + m.Groups[3].Value
+                + ", ALTER COLUMN " + m.Groups[2].Value + (m.Groups[4].Success ? " SET NOT NULL" : " DROP NOT NULL"));
             var text = new StringBuilder(sql.Length + 16);
             string limit = null;
             string returning = null;

@@ -156,6 +156,16 @@ namespace Zalvalin.Tests
         }
 
         [Fact]
+        public void AnEntityChangedSavedAndRemovedLeavesSaveAllNothing()
+        {
+            HolidayType type = m.SaveHolidayType(new HolidayType { TypeName = "Ferien" });
+            type.TypeName = "Urlaub";
+            m.SaveHolidayType(type);
+            Assert.True(m.RemoveHolidayType(type));
+            Assert.Equal(0, m.SaveAll());
+        }
+
+        [Fact]
         public void DisabledLoggingWritesNoChangeLogUntilEnabledAsOftenAsDisabled()
         {
             m.DisableLogging();

@@ -463,6 +463,7 @@ namespace Zalvalin.Frame
                         if (cursor.ExecuteNonQuery() == 0) return false;
                     }
                     item.EntityState = EntityState.Deleted;
+                    Manager.Detach(item);
                     OnRemovedEntity(c, item);
                     Manager.EntityRemoved(this, new WebEntityListEventArgs(this, c, item, null));
                     return true;

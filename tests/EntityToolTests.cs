@@ -172,8 +172,9 @@ namespace Entities
         {
             string manager = Path.Combine(_dir, "AppEntityManager.cs");
             File.WriteAllText(manager, ManagerSource);
+            // An assembly name of its own: LoadFrom gives back an assembly already loaded under the same name.
             var parameters = new CompilerParameters(new[] { typeof(WebEntity).Assembly.Location, "System.dll", "System.Xml.dll",
-                "System.Runtime.Serialization.dll", "System.Web.Extensions.dll" }, Path.Combine(_dir, "Entities.dll"));
+                "System.Runtime.Serialization.dll", "System.Web.Extensions.dll" }, Path.Combine(_dir, Path.GetFileName(_dir) + ".dll"));
             CompilerResults results = new CSharpCodeProvider().CompileAssemblyFromFile(parameters, files.Concat(new[] { manager }).ToArray());
             Assert.False(results.Errors.HasErrors, string.Join(Environment.NewLine, results.Errors.Cast<CompilerError>().Select(e => e.ToString())));
             return Assembly.LoadFrom(parameters.OutputAssembly);
@@ -199,7 +200,7 @@ namespace Entities
             Tuple<int, string> validate = RunTool("-validate");
             Assert.Equal(1, validate.Item1);
             Assert.Contains("Kunde.Designer.cs ist nicht aktuell", validate.Item2);
-            Assert.Contains("metadata.xml ist nicht aktuell", validate.Item2);
+            Assert.Single(validate.Item2.Split('\n'), line => line.Contains("metadata.xml ist nicht aktuell"));
             Assert.DoesNotContain("Auftrag.Designer.cs", validate.Item2);
             Assert.Equal(designer, File.ReadAllText(Path.Combine(Output, "Kunde.Designer.cs")));
 
@@ -212,7 +213,7 @@ namespace Entities
         public void IgnoreAndFilterObjectsLeaveOutOrKeepTablesByPattern()
         {
             MakeDatabase("entitytool_filter");
-            Tool.IgnoreObjects = "log.*;pos";
+            Tool.IgnoreObjects = "log_.*;pos";
             Assert.Equal(0, RunTool().Item1);
             Assert.Equal(new[] { "Auftrag.Designer.cs", "Auftrag.cs", "Kunde.Designer.cs", "Kunde.cs", "Position.Designer.cs", "Position.cs" }, Generated());
             Assert.DoesNotContain(MappingMetaData.Load(MetaDataFile).Items, m => m.TableName == "log_eintrag");
@@ -254,7 +255,7 @@ namespace Entities
         [Fact]
         public void MetadataEditsSurviveTheMergeAndShapeTheMapping()
         {
-            MakeDatabase("entitytool_metadata");
+            string db = MakeDatabase("entitytool_metadata");
             Assert.Equal(0, RunTool().Item1);
             MappingMetaData metadata = MappingMetaData.Load(MetaDataFile);
             MetaData table = metadata.Items.Single(m => m.TableName == "kunde" && m.ColumnName == null);
@@ -279,6 +280,14 @@ namespace Entities
             Assert.Equal("double?:decimal?", customer.GetPropertyMap("umsatz").DataType + ":" + customer.GetPropertyMap("umsatz").OriginDataType);
             Assert.True(customer.GetPropertyMap("geburtstag").IsIgnored);
             Assert.Contains("CustomerEntity.Designer.cs", Generated());
+
+            dynamic manager = Compile(Directory.GetFiles(Output)).GetType("Entities.AppEntityManager").GetProperty("Manager").GetValue(null);
+            manager.DataConnection = new DataConnection(db) { Provider = "Postgres" };
+            dynamic saved = manager.CustomerFactory.CreateEntity();
+            saved.Name = "Huber";
+            saved.Umsatz = 12.5;
+            saved = manager.SaveCustomer(saved);
+            Assert.Equal(12.5, (double?)manager.GetCustomer(saved.KundeId).Umsatz);
         }
     }
 }

@@ -201,7 +201,7 @@ namespace Zalvalin.entity.tool
             // erst die Entities erstellen
             foreach (EntityMap entityMap in mapping.Items)
             {
-                if (EntityMap.IsEntityIgnored(entityMap.Name))
+                if (EntityMap.IsEntityIgnored(entityMap.Table[0].Name))
                 {
                     continue;
                 }

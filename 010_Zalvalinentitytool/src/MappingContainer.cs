@@ -374,8 +374,8 @@ namespace Zalvalin.entity.tool
                     }
 
                     string propTemplate = templates.PropertyTemplate;
-                    if (mapProp.IsEnum())
-                    { // use an EnumSet
+                    if (!string.IsNullOrEmpty(mapProp.OriginDataType) && Zeichen.Ne(mapProp.DataType, mapProp.OriginDataType))
+                    { // a changed type (an enum, double? for numeric) goes through the column's type
                         propTemplate = templates.EnumPropertyTemplate;
                     }
                     TagList taglist = mapProp.GetTagValues();

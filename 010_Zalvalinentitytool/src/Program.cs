@@ -56,8 +56,9 @@ namespace Zalvalin.entity.tool
                 mapping.Save(files[2]);
                 Directory.CreateDirectory(files[3]);
                 generator.CreateEntityClasses(mapping, files[3], files[0]);
+                // ChangeTracer lists the metadata and mapping files itself.
                 if (ChangeTracer.Instanz.ValidateOnly)
-                    foreach (string file in ChangeTracer.Instanz)
+                    foreach (string file in ChangeTracer.Instanz.Except(new[] { files[1], files[2] }))
                         Console.WriteLine("{0} ist nicht aktuell.", file);
                 ChangeTracer.Instanz.ValidateChanges();
                 return 0;

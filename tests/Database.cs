@@ -1,5 +1,7 @@
 using System;
 using System.Data.Common;
+using System.Diagnostics;
+using System.IO;
 using Npgsql;
 using Xunit;
 using Zalvalin.SqlServerStandIn;
@@ -53,6 +55,20 @@ namespace Zalvalin.Tests
                 command.CommandText = sql;
                 command.ExecuteNonQuery();
             }
+        }
+
+        /// <summary>
+        /// Starts the program exe built in the folder ("012_ZalvalinEntity/host") from a copy of its
+        /// build folder, whose config edit changes; standard input and output are redirected.
+        /// </summary>
+        public static Process Start(string folder, string exe, Func<string, string> edit)
+        {
+            string dir = AppDomain.CurrentDomain.BaseDirectory, copy = Path.Combine(Path.GetTempPath(), exe + "_" + Guid.NewGuid().ToString("N"));
+            while (!File.Exists(Path.Combine(dir, "Zalvalin.slnx"))) dir = Path.GetDirectoryName(dir.TrimEnd('/'));
+            Process.Start("cp", "-r \"" + Path.Combine(dir, folder, "bin/Debug/net48") + "\" " + copy).WaitForExit();
+            string config = Path.Combine(copy, exe + ".config");
+            File.WriteAllText(config, edit(File.ReadAllText(config)));
+            return Process.Start(new ProcessStartInfo("mono", exe) { WorkingDirectory = copy, UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true });
         }
 
         public static void Execute(string connectionString, string sql)

@@ -127,22 +127,15 @@ namespace Zalvalin.Tests
         [Fact]
         public void TheHostProgramExportsTheTranslationsIntoTheTempFolderBesideIt()
         {
-            // The host's folder as built, its config pointed at the test's database and port 18202.
-            string dir = Path.Combine(Path.GetTempPath(), "well_service_host");
-            if (Directory.Exists(dir)) Directory.Delete(dir, true);
-            Process.Start("cp", "-r \"" + Path.Combine(LorreVexMailPrintTests.Templates, "../host/bin/Debug/net48") + "\" " + dir).WaitForExit();
-            string config = Path.Combine(dir, "WellServiceHost.exe.config");
             var server = new NpgsqlConnectionStringBuilder(Database.Server);
-            File.WriteAllText(config, File.ReadAllText(config).Replace("18200", "18202").Replace("Catalog=lorrevex", "Catalog=well_service").Replace("<appSettings>",
-                "<appSettings><add key=\"SqlServerStandIn.Host\" value=\"" + server.Host + "\" /><add key=\"SqlServerStandIn.Port\" value=\"" + server.Port + "\" />"));
-            var start = new ProcessStartInfo("mono", "WellServiceHost.exe") { WorkingDirectory = dir, UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true };
-            using (Process host = Process.Start(start))
+            using (Process host = Database.Start("012_ZalvalinEntity/host", "WellServiceHost.exe", config => config.Replace("18200", "18202").Replace("Catalog=lorrevex", "Catalog=well_service")
+                .Replace("<appSettings>", "<appSettings><add key=\"SqlServerStandIn.Host\" value=\"" + server.Host + "\" /><add key=\"SqlServerStandIn.Port\" value=\"" + server.Port + "\" />")))
             {
                 host.StandardOutput.ReadLine();
                 var client = new ChannelFactory<IWellService>(new BasicHttpBinding(), new EndpointAddress("http://127.0.0.1:18202/WellService.svc")).CreateChannel();
                 try
                 {
-                    Assert.Contains("Speichern", File.ReadAllText(Path.Combine(dir, client.ExportTranslation())));
+                    Assert.Contains("Speichern", File.ReadAllText(Path.Combine(host.StartInfo.WorkingDirectory, client.ExportTranslation())));
                 }
                 finally
                 {

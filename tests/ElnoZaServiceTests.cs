@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -153,6 +154,21 @@ namespace Zalvalin.Tests
             threads.ForEach(t => t.Start());
             threads.ForEach(t => t.Join());
             Assert.Equal(new[] { "You entered: 0 Twin", "You entered: 1 Twin" }, answers);
+        }
+
+        [Fact]
+        public void TheClientsExampleSavesItsCountryUnderACodeThatIsFree()
+        {
+            // The codes "W" and the last two digits of the ticks give under Mono: their last digit is 0.
+            using (var client = _service.Client())
+                for (int i = 0; i < 100; i += 10)
+                    client.SaveCountryRegion(new AdvSrv.CountryRegion { CountryRegionCode = "W" + i.ToString("00"), Name = "Taken" });
+            using (Process example = Database.Start("005_ElnoZaServiceTestAdvSrv/example", "ElnoZaServiceExample.exe", config => config.Replace("18100", "18101")))
+            {
+                string output = example.StandardOutput.ReadToEnd();
+                example.WaitForExit();
+                Assert.Contains(", 1 country | You entered: 1, 1 country", output);
+            }
         }
 
         private static object Sample(Type type, int seed)

@@ -30,7 +30,9 @@ namespace ElnoZaServiceExample
                     Console.WriteLine("GetDataUsingDataContract(null): fault \"{0}\"", e.Message);
                 }
 
-                CountryRegion country = client.SaveCountryRegion(new CountryRegion { CountryRegionCode = "W" + tag.Substring(tag.Length - 2), Name = "Service " + tag });
+                int free = 0;
+                while (client.GetCountryRegion("W" + free.ToString("00")).ResultInfo.IsValid) free++;
+                CountryRegion country = client.SaveCountryRegion(new CountryRegion { CountryRegionCode = "W" + free.ToString("00"), Name = "Service " + tag });
                 StateProvince state = client.SaveStateProvince(new StateProvince { StateProvinceCode = "WS", Name = "Service state", CountryRegionCode = country.CountryRegionCode });
 
                 Address address = client.SaveAddress(new Address { AddressLine1 = "1 Service Road", City = "City " + tag, PostalCode = "12345", StateProvinceId = state.StateProvinceId });

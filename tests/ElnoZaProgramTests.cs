@@ -177,6 +177,21 @@ INSERT INTO Person.Person (BusinessEntityID, PersonType, FirstName, LastName) VA
         }
 
         [Fact]
+        public void AnEditLeftInTheNewRowPostsItsEndAgainAtMostOnce()
+        {
+            Press("cmdTestConnection");
+            // .NET's grid ends an edit begun in the new row (F2) and left without typing, and the row stays new.
+            // Were the end posted again and again, the timer's row would stop it.
+            bool stopped = false;
+            using (new System.Threading.Timer(_ => _form.BeginInvoke(new Action(() => { stopped = true; Grid.Rows.Add(); })), null, 2000, -1))
+            {
+                typeof(DataGridView).GetMethod("OnCellEndEdit", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Grid, new object[] { new DataGridViewCellEventArgs(1, Grid.NewRowIndex) });
+                Application.DoEvents();
+            }
+            Assert.False(stopped);
+        }
+
+        [Fact]
         public void WrongPasswordShowsTheErrorAndTheFormStaysUsable()
         {
             Field<RadioButton>("radSqlServerLogin").Checked = true;

@@ -111,10 +111,11 @@ namespace ElnoZa
             // add field to entity
             DataGridViewRow row = grid.Rows[e.RowIndex];
             // Mono ends an edit in the new row before it adds the next one, so its cells still read
-            // as empty here; the handler runs again once the row is added.
+            // as empty here; the handler runs once more (sender null), by when Mono has added the row:
+            // a row still new then (an edit left without typing) has nothing to add.
             if (row.IsNewRow)
             {
-                BeginInvoke(new Action(() => grid_CellEndEdit(sender, e)));
+                if (sender != null) BeginInvoke(new Action(() => grid_CellEndEdit(null, e)));
                 return;
             }
             if (row.Tag == null)

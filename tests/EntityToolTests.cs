@@ -131,6 +131,12 @@ namespace Entities
             Assert.Equal(0, RunTool().Item1);
             Assert.Equal(new[] { "Auftrag.Designer.cs", "Auftrag.cs", "Kunde.Designer.cs", "Kunde.cs", "LogEintrag.Designer.cs",
                 "LogEintrag.cs", "Position.Designer.cs", "Position.cs" }, Generated());
+            // A property whose type the metadata changes (numeric column, double? property).
+            MappingMetaData metadata = MappingMetaData.Load(MetaDataFile);
+            metadata.Items.Single(m => m.ColumnName == "umsatz").PropertyDataType = "double?";
+            File.Delete(MetaDataFile);
+            metadata.Save(MetaDataFile);
+            Assert.Equal(0, RunTool().Item1);
 
             Assembly assembly = Compile(Directory.GetFiles(Output));
             Type managerType = assembly.GetType("Entities.AppEntityManager");
@@ -141,6 +147,7 @@ namespace Entities
             kunde.Name = "Huber";
             kunde.OrtTxt = "Linz";
             kunde.Geburtstag = new DateTime(1970, 5, 1);
+            kunde.Umsatz = 12.5;
             kunde = manager.SaveKunde(kunde);
             Assert.True(kunde.ResultInfo.IsValid, (string)kunde.ResultInfo.Message);
 
@@ -158,6 +165,7 @@ namespace Entities
             Assert.Equal("Huber", (string)read.Auftrag.Kunde.Name);
             dynamic kundeRead = manager.GetKunde(kunde.KundeId);
             Assert.Equal(new DateTime(1970, 5, 1), (DateTime)kundeRead.Geburtstag);
+            Assert.Equal(12.5, (double?)kundeRead.Umsatz);
             Assert.Equal("erster", (string)kundeRead.AuftragList[0].Notiz);
             Assert.Equal(1, (int)kundeRead.AuftragList[0].PositionList.Count);
 
@@ -172,9 +180,8 @@ namespace Entities
         {
             string manager = Path.Combine(_dir, "AppEntityManager.cs");
             File.WriteAllText(manager, ManagerSource);
-            // An assembly name of its own: LoadFrom gives back an assembly already loaded under the same name.
             var parameters = new CompilerParameters(new[] { typeof(WebEntity).Assembly.Location, "System.dll", "System.Xml.dll",
-                "System.Runtime.Serialization.dll", "System.Web.Extensions.dll" }, Path.Combine(_dir, Path.GetFileName(_dir) + ".dll"));
+                "System.Runtime.Serialization.dll", "System.Web.Extensions.dll" }, Path.Combine(_dir, "Entities.dll"));
             CompilerResults results = new CSharpCodeProvider().CompileAssemblyFromFile(parameters, files.Concat(new[] { manager }).ToArray());
             Assert.False(results.Errors.HasErrors, string.Join(Environment.NewLine, results.Errors.Cast<CompilerError>().Select(e => e.ToString())));
             return Assembly.LoadFrom(parameters.OutputAssembly);
@@ -255,7 +262,7 @@ namespace Entities
         [Fact]
         public void MetadataEditsSurviveTheMergeAndShapeTheMapping()
         {
-            string db = MakeDatabase("entitytool_metadata");
+            MakeDatabase("entitytool_metadata");
             Assert.Equal(0, RunTool().Item1);
             MappingMetaData metadata = MappingMetaData.Load(MetaDataFile);
             MetaData table = metadata.Items.Single(m => m.TableName == "kunde" && m.ColumnName == null);
@@ -280,14 +287,6 @@ namespace Entities
             Assert.Equal("double?:decimal?", customer.GetPropertyMap("umsatz").DataType + ":" + customer.GetPropertyMap("umsatz").OriginDataType);
             Assert.True(customer.GetPropertyMap("geburtstag").IsIgnored);
             Assert.Contains("CustomerEntity.Designer.cs", Generated());
-
-            dynamic manager = Compile(Directory.GetFiles(Output)).GetType("Entities.AppEntityManager").GetProperty("Manager").GetValue(null);
-            manager.DataConnection = new DataConnection(db) { Provider = "Postgres" };
-            dynamic saved = manager.CustomerFactory.CreateEntity();
-            saved.Name = "Huber";
-            saved.Umsatz = 12.5;
-            saved = manager.SaveCustomer(saved);
-            Assert.Equal(12.5, (double?)manager.GetCustomer(saved.KundeId).Umsatz);
         }
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data.Common;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -85,6 +86,19 @@ namespace Zalvalin.Tests
                 command.CommandText = sql;
                 command.ExecuteNonQuery();
             }
+        }
+
+        /// <summary>
+        /// Starts the program exe built in the folder ("012_ZalvalinEntity/host") from a copy of its
+        /// build folder, whose config edit changes; standard input and output are redirected.
+        /// </summary>
+        public static Process Start(string folder, string exe, Func<string, string> edit)
+        {
+            string copy = Path.Combine(Path.GetTempPath(), exe + "_" + Guid.NewGuid().ToString("N"));
+            Process.Start("cp", "-r \"" + Path.Combine(Root, folder, "bin/Debug/net48") + "\" " + copy).WaitForExit();
+            string config = Path.Combine(copy, exe + ".config");
+            File.WriteAllText(config, edit(File.ReadAllText(config)));
+            return Process.Start(new ProcessStartInfo("mono", exe) { WorkingDirectory = copy, UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true });
         }
 
         public static void Execute(string connectionString, string sql)

@@ -131,6 +131,12 @@ namespace Entities
             Assert.Equal(0, RunTool().Item1);
             Assert.Equal(new[] { "Auftrag.Designer.cs", "Auftrag.cs", "Kunde.Designer.cs", "Kunde.cs", "LogEintrag.Designer.cs",
                 "LogEintrag.cs", "Position.Designer.cs", "Position.cs" }, Generated());
+            // A property whose type the metadata changes (numeric column, double? property).
+            MappingMetaData metadata = MappingMetaData.Load(MetaDataFile);
+            metadata.Items.Single(m => m.ColumnName == "umsatz").PropertyDataType = "double?";
+            File.Delete(MetaDataFile);
+            metadata.Save(MetaDataFile);
+            Assert.Equal(0, RunTool().Item1);
 
             Assembly assembly = Compile(Directory.GetFiles(Output));
             Type managerType = assembly.GetType("Entities.AppEntityManager");
@@ -141,6 +147,7 @@ namespace Entities
             kunde.Name = "Huber";
             kunde.OrtTxt = "Linz";
             kunde.Geburtstag = new DateTime(1970, 5, 1);
+            kunde.Umsatz = 12.5;
             kunde = manager.SaveKunde(kunde);
             Assert.True(kunde.ResultInfo.IsValid, (string)kunde.ResultInfo.Message);
 
@@ -158,6 +165,7 @@ namespace Entities
             Assert.Equal("Huber", (string)read.Auftrag.Kunde.Name);
             dynamic kundeRead = manager.GetKunde(kunde.KundeId);
             Assert.Equal(new DateTime(1970, 5, 1), (DateTime)kundeRead.Geburtstag);
+            Assert.Equal(12.5, (double?)kundeRead.Umsatz);
             Assert.Equal("erster", (string)kundeRead.AuftragList[0].Notiz);
             Assert.Equal(1, (int)kundeRead.AuftragList[0].PositionList.Count);
 
@@ -199,7 +207,7 @@ namespace Entities
             Tuple<int, string> validate = RunTool("-validate");
             Assert.Equal(1, validate.Item1);
             Assert.Contains("Kunde.Designer.cs ist nicht aktuell", validate.Item2);
-            Assert.Contains("metadata.xml ist nicht aktuell", validate.Item2);
+            Assert.Single(validate.Item2.Split('\n'), line => line.Contains("metadata.xml ist nicht aktuell"));
             Assert.DoesNotContain("Auftrag.Designer.cs", validate.Item2);
             Assert.Equal(designer, File.ReadAllText(Path.Combine(Output, "Kunde.Designer.cs")));
 
@@ -212,7 +220,7 @@ namespace Entities
         public void IgnoreAndFilterObjectsLeaveOutOrKeepTablesByPattern()
         {
             MakeDatabase("entitytool_filter");
-            Tool.IgnoreObjects = "log.*;pos";
+            Tool.IgnoreObjects = "log_.*;pos";
             Assert.Equal(0, RunTool().Item1);
             Assert.Equal(new[] { "Auftrag.Designer.cs", "Auftrag.cs", "Kunde.Designer.cs", "Kunde.cs", "Position.Designer.cs", "Position.cs" }, Generated());
             Assert.DoesNotContain(MappingMetaData.Load(MetaDataFile).Items, m => m.TableName == "log_eintrag");

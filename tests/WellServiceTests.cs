@@ -1,9 +1,12 @@
 using System;
+using System.Diagnostics;
+using System.IO;
 using System.Linq;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
 using System.Text;
 using System.Threading;
+using Npgsql;
 using Xunit;
 using Zalvalin.Entity;
 using Zalvalin.Frame;
@@ -119,6 +122,26 @@ namespace Zalvalin.Tests
 
             Assert.Equal("Neuer Benutzer", Call(s => s.GetEntityMenu("UserProfile", null, null), locale: "de").Items.Single().Title);
             Assert.Equal("Add New User", Call(s => s.GetEntityMenu("UserProfile", null, null)).Items.Single().Title);
+        }
+
+        [Fact]
+        public void TheHostProgramExportsTheTranslationsIntoTheTempFolderBesideIt()
+        {
+            var server = new NpgsqlConnectionStringBuilder(Database.Server);
+            using (Process host = Database.Start("012_ZalvalinEntity/host", "WellServiceHost.exe", config => config.Replace("18200", "18202").Replace("Catalog=lorrevex", "Catalog=well_service")
+                .Replace("<appSettings>", "<appSettings><add key=\"SqlServerStandIn.Host\" value=\"" + server.Host + "\" /><add key=\"SqlServerStandIn.Port\" value=\"" + server.Port + "\" />")))
+            {
+                host.StandardOutput.ReadLine();
+                var client = new ChannelFactory<IWellService>(new BasicHttpBinding(), new EndpointAddress("http://127.0.0.1:18202/WellService.svc")).CreateChannel();
+                try
+                {
+                    Assert.Contains("Speichern", File.ReadAllText(Path.Combine(host.StartInfo.WorkingDirectory, client.ExportTranslation())));
+                }
+                finally
+                {
+                    host.Kill();
+                }
+            }
         }
 
         [Fact]

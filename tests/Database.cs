@@ -90,11 +90,12 @@ namespace Zalvalin.Tests
 
         /// <summary>
         /// Starts the program exe built in the folder ("012_ZalvalinEntity/host") from a copy of its
-        /// build folder, whose config edit changes; standard input and output are redirected.
+        /// build folder (made anew each time), whose config edit changes; standard input and output are redirected.
         /// </summary>
         public static Process Start(string folder, string exe, Func<string, string> edit)
         {
-            string copy = Path.Combine(Path.GetTempPath(), exe + "_" + Guid.NewGuid().ToString("N"));
+            string copy = Path.Combine(Path.GetTempPath(), "zalvalin_" + exe);
+            if (Directory.Exists(copy)) Directory.Delete(copy, true);
             Process.Start("cp", "-r \"" + Path.Combine(Root, folder, "bin/Debug/net48") + "\" " + copy).WaitForExit();
             string config = Path.Combine(copy, exe + ".config");
             File.WriteAllText(config, edit(File.ReadAllText(config)));

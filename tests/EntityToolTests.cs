@@ -55,6 +55,7 @@ namespace Entities
         public void Dispose()
         {
             SharedManager.Clear();
+            Directory.Delete(_dir, true);
         }
 
         private string Schema => Path.Combine(_dir, "schema.xml");

@@ -87,10 +87,11 @@ namespace Zalvalin.Dbms
             foreach (T item in target)
             {
                 T old = live.Find(o => Zeichen.Eq(o.Name, item.Name));
+                string create = GenCreateSql(item, kind);
                 // A view whose definition differs from the database's is made again.
-                if (old != null && !recreate && (kind != "VIEW" || GenCreateSql(old, kind) == GenCreateSql(item, kind))) continue;
+                if (old != null && !recreate && (kind != "VIEW" || GenCreateSql(old, kind) == create)) continue;
                 if (old != null) sql.Add("DROP " + kind + " " + item.Name);
-                sql.Add(GenCreateSql(item, kind));
+                sql.Add(create);
             }
             return sql;
         }

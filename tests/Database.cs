@@ -90,16 +90,17 @@ namespace Zalvalin.Tests
 
         /// <summary>
         /// Starts the program exe built in the folder ("012_ZalvalinEntity/host") from a copy of its
-        /// build folder (made anew each time), whose config edit changes; standard input and output are redirected.
+        /// build folder (made anew each time), whose config edit changes, with the arguments args; standard input and
+        /// output are redirected.
         /// </summary>
-        public static Process Start(string folder, string exe, Func<string, string> edit)
+        public static Process Start(string folder, string exe, Func<string, string> edit, params string[] args)
         {
             string copy = Path.Combine(Path.GetTempPath(), "zalvalin_" + exe);
             if (Directory.Exists(copy)) Directory.Delete(copy, true);
             Process.Start("cp", "-r \"" + Path.Combine(Root, folder, "bin/Debug/net48") + "\" " + copy).WaitForExit();
             string config = Path.Combine(copy, exe + ".config");
             File.WriteAllText(config, edit(File.ReadAllText(config)));
-            return Process.Start(new ProcessStartInfo("mono", exe) { WorkingDirectory = copy, UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true });
+            return Process.Start(new ProcessStartInfo("mono", string.Join(" ", new[] { exe }.Concat(args))) { WorkingDirectory = copy, UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true });
         }
 
         public static void Execute(string connectionString, string sql)

@@ -1,5 +1,6 @@
 using System;
 using System.Data.SQLite;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using Npgsql;
@@ -68,12 +69,11 @@ CREATE INDEX IX_orders_ordered ON orders(ordered);";
         {
             Postgres();
             var server = new NpgsqlConnectionStringBuilder(Database.Server);
-            string bin = AppDomain.CurrentDomain.BaseDirectory.Replace("tests/bin/", "001_ZalvalinDbms/bin/"), config = Path.GetTempFileName(), file = Path.GetTempFileName();
-            File.WriteAllText(config, File.ReadAllText(Path.Combine(bin, "ZalvalinDbms.exe.config"))
-                .Replace("\"localhost\"", "\"" + server.Host + "\"").Replace("\"5432\"", "\"" + server.Port + "\""));
-            AppDomain program = AppDomain.CreateDomain("ZalvalinDbms", null, new AppDomainSetup { ApplicationBase = bin, ConfigurationFile = config });
-            try { program.ExecuteAssembly(Path.Combine(bin, "ZalvalinDbms.exe"), new[] { "export", "-server", "localhost", "-database", "zalvalin_export", "-user", server.Username, "-password", server.Password, "-schema", file }); }
-            finally { AppDomain.Unload(program); }
+            string file = Path.GetTempFileName();
+            using (Process program = Database.Start("001_ZalvalinDbms", "ZalvalinDbms.exe",
+                config => config.Replace("\"localhost\"", "\"" + server.Host + "\"").Replace("\"5432\"", "\"" + server.Port + "\""),
+                "export", "-server", "localhost", "-database", "zalvalin_export", "-user", server.Username, "-password", server.Password, "-schema", file))
+                program.WaitForExit();
             Assert.Equal(new[] { "customer", "orders" }, DatabaseModel.ImportRdbms(file).Tables.Select(t => t.Name).OrderBy(n => n));
         }
 

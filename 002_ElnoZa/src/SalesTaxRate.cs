@@ -56,9 +56,9 @@ namespace ElnoZa
 		public virtual Nullable<int> StateProvinceId
 		{
 			get { return (Nullable<int>)this["StateProvinceID"]; }
-			// Changing this key does not clear the cached _StateProvince, so the StateProvince
-			// getter can return the old province until it is reassigned.
-			set { Add("StateProvinceID", value, typeof(Nullable<int>)); }
+			// Changing this key clears the cached _StateProvince, so the StateProvince
+			// getter loads the province for the new key.
+			set { Add("StateProvinceID", value, typeof(Nullable<int>)); _StateProvince = null; }
 		}
 		
 		/// <summary>

@@ -108,9 +108,13 @@ namespace Zalvalin.Dbms
                             table.Columns.Add(col);
                             if(column.GetBoolean("PRIMARY_KEY"))
                             {
-                                table.PrimaryKey = new TableConstraint();
-                                // For table Orders with key column Id, this gives "PK_Orders.Id".
-                                table.PrimaryKey.Name = "PK_" + table.Name + "." + column.GetString("COLUMN_NAME");
+                                if( table.PrimaryKey == null || table.PrimaryKey.Columns.Count == 0 )
+                                {
+                                    table.PrimaryKey = new TableConstraint();
+                                    table.PrimaryKey.Name = "PK_" + table.Name;
+                                }
+                                // For table Orders with key column Id, this gives "PK_Orders.Id"; further key columns are appended.
+                                table.PrimaryKey.Name += "." + column.GetString("COLUMN_NAME");
                                 var pkcol = new ConstraintColumn();
                                 pkcol.Name = column.GetString("COLUMN_NAME");
                                 table.PrimaryKey.Columns.Add(pkcol);

@@ -116,7 +116,7 @@ namespace Zalvalin.entity.tool
                 }
 
                 // Relationsmapping
-                foreach (EntityMap itemMap in rootMap.Items)
+                foreach (EntityMap itemMap in rootMap.Items ?? new EntityMap[0])
                 {
                     foreach (StoreTableMap storeTableMap in itemMap.Table)
                     {
@@ -199,7 +199,7 @@ namespace Zalvalin.entity.tool
             // methods open.
             DatabaseModel databaseModel = DatabaseModel.ImportRdbms(schemaFile);
             // erst die Entities erstellen
-            foreach (EntityMap entityMap in mapping.Items)
+            foreach (EntityMap entityMap in mapping.Items ?? new EntityMap[0])
             {
                 if (EntityMap.IsEntityIgnored(entityMap.Table[0].Name))
                 {

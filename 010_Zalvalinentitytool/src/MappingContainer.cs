@@ -458,6 +458,7 @@ namespace Zalvalin.entity.tool
     "        ///<summary>Db-Field " + mapProp.StoreName + " of Property " + mapProp.Name + "</summary>\r\n" +
     "        public static string Field_" + mapProp.Name + " = \"" + mapProp.StoreName + "\";\r\n";
                 }
+                if (!ReferenceEquals(mapTab, Table[Table.Length - 1])) continue; // entity-wide parts once, after the last table
                 // statics close
                 staticPropertyListProperties += "        #endregion\r\n";
                 staticFieldListProperties += "        #endregion\r\n";
@@ -720,9 +721,8 @@ namespace Zalvalin.entity.tool
             string query = "null";
             if (this.Query != null)
             {
-                // The query becomes a verbatim string literal; a double quote inside it would end
-                // the literal early.
-                query = "@\"" + this.Query + "\"";
+                // The query becomes a verbatim string literal; double quotes inside it are doubled.
+                query = "@\"" + this.Query.Replace("\"", "\"\"") + "\"";
             }
             taglist.Add("[query]", query);
             GetPrimaryKeyProps(taglist);

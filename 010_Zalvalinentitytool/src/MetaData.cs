@@ -324,7 +324,8 @@ namespace Zalvalin.entity.tool
 
         /// <summary>
         /// Entries saved without a schema get "dbo", so they still match schema tables on later
-        /// runs.
+        /// runs. The list is sorted again after that; an entry that then equals an earlier one is
+        /// left out.
         /// </summary>
         public static MappingMetaData Load(string fileName)
         {
@@ -332,9 +333,15 @@ namespace Zalvalin.entity.tool
             using (var sr = new System.IO.StreamReader(fileName))
             {
                 MappingMetaData result = (MappingMetaData)ser.Deserialize(sr);
-                foreach (MetaData item in result.Items)
+                MetaData[] loadedItems = result.Items;
+                foreach (MetaData item in loadedItems)
                 {
                     if (item.TableSchema == null) item.TableSchema = "dbo";
+                }
+                result.SortedItems.Clear();
+                foreach (MetaData item in loadedItems)
+                {
+                    if (!result.SortedItems.ContainsKey(item)) result.SortedItems.Add(item, null);
                 }
                 return result;
             }

@@ -219,7 +219,8 @@ namespace Zalvalin.Entity
 		/// </summary>
 		public static UserHolidayList GetHolidays()
 		{
-			if (_Holidays == null)
+			var holidays = _Holidays;
+			if (holidays == null)
 			{
 				var list = Zalvalin.Entity.LorreVex.Manager.GetHolidayList(
 					new SqlWhereClause("WHERE " + Field_ContactId + " IS NULL " +
@@ -230,15 +231,16 @@ namespace Zalvalin.Entity
 					);
 				// The end is stored one day later as an exclusive bound, so a one-day holiday on
 				// 1.1 becomes 1.1 to 2.1.
-				_Holidays = new UserHolidayList();
+				holidays = new UserHolidayList();
 
 				foreach (Holiday h in list)
 				{
 					// When two rows share a begin date only the first is kept.
-					if (!_Holidays.ContainsKey((DateTime)h.HolidayBegin)) _Holidays.Add((DateTime)h.HolidayBegin, ((DateTime)h.HolidayEnd).AddDays(1));
+					if (!holidays.ContainsKey((DateTime)h.HolidayBegin)) holidays.Add((DateTime)h.HolidayBegin, ((DateTime)h.HolidayEnd).AddDays(1));
 				}
+				_Holidays = holidays;
 			}
-			return _Holidays;
+			return holidays;
 		}
 
 		/// <summary>

@@ -530,7 +530,7 @@ SELECT TOP 1 I18nWord.*
     /// </summary>
     private static void Load()
     {
-      _List = new TranslationList();
+      var list = new TranslationList();
 
       using (var conn = new DbConnector())
       {
@@ -557,17 +557,18 @@ SELECT I18nTranslation.*, I18nWord.Word, I18nCategory.CategoryName, I18nCategory
                 PlaceHolderText  = row.GetString("PlaceHolderText"),
                 HelpText  = row.GetString("HelpText"),
               };
-              if (!_List.ContainsKey(locale))
+              if (!list.ContainsKey(locale))
               {
-                _List.Add(locale, new TranslationSortedList());
+                list.Add(locale, new TranslationSortedList());
               }
-              var translations = _List[locale];
+              var translations = list[locale];
               if (!translations.ContainsKey(translation)) translations.Add(translation, translation);
 
             }
           }
         }
       }
+      _List = list;
     }
 
     internal static Translation Translate(string locale, string text, string category = null, string nameSpace = null)
@@ -686,9 +687,19 @@ SELECT I18nTranslation.*, I18nWord.Word, I18nCategory.CategoryName, I18nCategory
         if (thisWord != null && List.ContainsKey(locale))
         {
           result = new Translation(thisWord);
-          if (!List[locale].ContainsKey(result))
+          lock (_Locker)
           {
-            List[locale].Add(result, result);
+            var current = List;
+            if (current.ContainsKey(locale) && !current[locale].ContainsKey(result))
+            {
+              var copy = new TranslationList();
+              foreach (var entry in current) copy.Add(entry.Key, entry.Value);
+              var sorted = new TranslationSortedList();
+              foreach (var entry in current[locale]) sorted.Add(entry.Key, entry.Value);
+              sorted.Add(result, result);
+              copy[locale] = sorted;
+              _List = copy;
+            }
           }
         }
       }

@@ -21,8 +21,8 @@ namespace Zalvalin.Entity
 			{
 				if (item != null && item.Menu != null) { field.MakeCombo(false); field.Add(item.Menu.VTitle, item.MenuId, false); }
 				else { field.MakeCombo(LorreVex.GetMenuList(), false); }
-				// The MenuId field is always shown read-only, whichever combo was built.
-				field.MakeVisibleReadonly();
+				// The MenuId field is shown read-only only when the menu is already known.
+				if (item != null && item.Menu != null) field.MakeVisibleReadonly();
 				result = true;
 			}
 			// The role is chosen from the full role list; the true flag is passed to MakeCombo as

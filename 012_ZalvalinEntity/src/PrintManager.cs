@@ -67,7 +67,7 @@ namespace Zalvalin.Entity
             value = "";
           if (value is DateTime)
             value = ((DateTime)value).ToShortDateString();
-          bodyTemplate = bodyTemplate.Replace(fieldref, Convert.ToString(value));
+          bodyTemplate = bodyTemplate.Replace(fieldref, System.Net.WebUtility.HtmlEncode(Convert.ToString(value)));
         }
       }
       return bodyTemplate;
@@ -109,8 +109,8 @@ namespace Zalvalin.Entity
         bodyTemplate = rd.ReadToEnd();
       }
 
-      int i = bodyTemplate.IndexOf("<body ");
-      while (bodyTemplate[i] != '\x0A') i++;
+      int i = bodyTemplate.IndexOf("<body");
+      i = bodyTemplate.IndexOf('>', i) + 1;
       int j = bodyTemplate.IndexOf("</body>");
       string head = bodyTemplate.Substring(0, i);
       string body = bodyTemplate.Substring(i, j - i);

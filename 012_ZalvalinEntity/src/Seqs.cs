@@ -155,7 +155,10 @@ namespace Zalvalin.Entity {
 					return NextSequence(null, sequenceName);
 				}
 		   
+				private static readonly object nextSequenceLock = new object();
+
 				public int NextSequence(DbConnector conn, string sequenceName) {
+					lock (nextSequenceLock) {
 					try {
 						// The change log is turned off for each counter bump, and the finally
 						// block restores it even if the load or save throws. It is always set back
@@ -171,14 +174,15 @@ namespace Zalvalin.Entity {
 							};
 						}
 						// A stored null stays null here, and the following .Value then throws.
-						// This read-add-save is not locked in this code, so two callers could read
-						// the same value.
+						// This read-add-save runs under a lock, so two callers in this process do
+						// not read the same value.
 						seqs.SequenceValue = seqs.SequenceValue + 1;
 						SaveEntity(conn, seqs);
 						return seqs.SequenceValue.Value;
 					}
 					finally {
 						IsChangeLogEnabled = true;
+					}
 					}
 				}
 			

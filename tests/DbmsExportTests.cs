@@ -86,9 +86,12 @@ CREATE INDEX IX_orders_ordered ON orders(ordered);";
             {
                 conn.Open();
                 Database.Execute(conn, "CREATE TABLE customer (customerid INTEGER PRIMARY KEY AUTOINCREMENT, name varchar(50) NOT NULL, born datetime NULL)");
+                Database.Execute(conn, "CREATE TABLE line (orderid INTEGER NOT NULL, lineno INTEGER NOT NULL, PRIMARY KEY (orderid, lineno))");
             }
 
-            Table customer = Export("SQLite", "Data Source=" + file).Tables.Single(t => t.Name == "customer");
+            DatabaseModel model = Export("SQLite", "Data Source=" + file);
+            Table customer = model.Tables.Single(t => t.Name == "customer");
+            Assert.Equal(new[] { "orderid", "lineno" }, model.Tables.Single(t => t.Name == "line").PrimaryKey.Columns.Select(c => c.Name));
 
             Assert.Equal("customerid", customer.PrimaryKey.Columns.Single().Name);
             Assert.True(customer.GetColumn("customerid").IS_IDENTITY);

@@ -210,6 +210,14 @@ namespace Zalvalin.Tests
             m.SaveAddress(NewAddress("13 Road", "Lazy", state));
             Assert.Equal("State", m.GetAddress(a.AddressId).StateProvince.Name);
             Assert.Equal(2, m.GetStateProvince(state.StateProvinceId).AddressList.Count);
+            SalesTaxRate rate = m.SalesTaxRateFactory.CreateEntity();
+            rate.StateProvinceId = state.StateProvinceId;
+            Assert.Equal("State", rate.StateProvince.Name);
+            StateProvince other = m.StateProvinceFactory.CreateEntity();
+            other.StateProvinceCode = "OT";
+            other.Name = "Other";
+            rate.StateProvinceId = m.SaveStateProvince(other).StateProvinceId;
+            Assert.Equal("Other", rate.StateProvince.Name);
 
             Product product = m.ProductFactory.CreateEntity();
             product.Name = "Bike";

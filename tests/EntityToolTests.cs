@@ -269,8 +269,10 @@ namespace Entities
             MetaData table = metadata.Items.Single(m => m.TableName == "kunde" && m.ColumnName == null);
             table.ClassName = "Customer";
             table.FileName = "CustomerEntity";
+            table.Query = "SELECT * FROM \"kunde\"";
             MetaData ort = metadata.Items.Single(m => m.ColumnName == "txt_ort");
             ort.PropertyName = "Customer";
+            ort.TableSchema = null;
             metadata.Items.Single(m => m.ColumnName == "umsatz").PropertyDataType = "double?";
             metadata.Items.Single(m => m.ColumnName == "geburtstag").Ignore = true;
             File.Delete(MetaDataFile);
@@ -287,7 +289,15 @@ namespace Entities
             Assert.Equal("CustomerProp", customer.GetPropertyMap("txt_ort").Name);
             Assert.Equal("double?:decimal?", customer.GetPropertyMap("umsatz").DataType + ":" + customer.GetPropertyMap("umsatz").OriginDataType);
             Assert.True(customer.GetPropertyMap("geburtstag").IsIgnored);
-            Assert.Contains("CustomerEntity.Designer.cs", Generated());
+            Assert.Contains("@\"SELECT * FROM \"\"kunde\"\"\"", File.ReadAllText(Path.Combine(Output, "CustomerEntity.Designer.cs")));
+        }
+
+        [Fact]
+        public void AnEmptySchemaGivesNoEntities()
+        {
+            Export(Tests.Database.Create("entitytool_empty"));
+            Assert.Equal(0, RunTool().Item1);
+            Assert.Empty(Generated());
         }
     }
 }

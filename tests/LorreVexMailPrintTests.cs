@@ -135,6 +135,9 @@ namespace Zalvalin.Tests
             Assert.Equal("client Clara Client", Printed(print.PrintEntity(user, new PrintOptions { TemplateName = "Card.html" })));
             user = PrintUser("Otto Other", 2003);
             Assert.Equal("plain Otto Other", Printed(print.PrintEntity(user, new PrintOptions { TemplateName = "Card.html" })));
+            File.WriteAllText(Path.Combine(dir, "List.html"), "<html><body><p>[UserProfile.Name]</p></body></html>");
+            var users = new List<WebEntity> { PrintUser("Otto & <Other>", 2003) };
+            Assert.Equal("<html><body><p>Otto &amp; &lt;Other&gt;</p></body></html>", Printed(print.PrintEntityList(users, new PrintOptions { TemplateName = "List.html", NumberCopies = 1 })));
             Assert.Throws<EnsureException>(() => print.PrintEntity(user, new PrintOptions { TemplateName = "../Outside.html" }));
             Assert.Throws<EnsureException>(() => print.PrintEntity(user, new PrintOptions { TemplateName = "Missing.html" }));
         }

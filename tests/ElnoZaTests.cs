@@ -213,11 +213,8 @@ namespace Zalvalin.Tests
             SalesTaxRate rate = m.SalesTaxRateFactory.CreateEntity();
             rate.StateProvinceId = state.StateProvinceId;
             Assert.Equal("State", rate.StateProvince.Name);
-            StateProvince other = m.StateProvinceFactory.CreateEntity();
-            other.StateProvinceCode = "OT";
-            other.Name = "Other";
-            rate.StateProvinceId = m.SaveStateProvince(other).StateProvinceId;
-            Assert.Equal("Other", rate.StateProvince.Name);
+            rate.StateProvinceId = NewState().StateProvinceId;
+            Assert.Equal(rate.StateProvinceId, rate.StateProvince.StateProvinceId);
 
             Product product = m.ProductFactory.CreateEntity();
             product.Name = "Bike";

@@ -334,13 +334,10 @@ namespace Zalvalin.entity.tool
             {
                 MappingMetaData result = (MappingMetaData)ser.Deserialize(sr);
                 MetaData[] loadedItems = result.Items;
-                foreach (MetaData item in loadedItems)
-                {
-                    if (item.TableSchema == null) item.TableSchema = "dbo";
-                }
                 result.SortedItems.Clear();
                 foreach (MetaData item in loadedItems)
                 {
+                    if (item.TableSchema == null) item.TableSchema = "dbo";
                     if (!result.SortedItems.ContainsKey(item)) result.SortedItems.Add(item, null);
                 }
                 return result;

@@ -162,9 +162,6 @@ SELECT R.OWNER R_OWNER, R.TABLE_NAME R_TABLE_NAME, C.*
                 constraint.CheckConstraints = new CheckConstraints();
                 constraint.CheckConstraints.CHECK_CLAUSE = CONSTRAINT.GetString( "SEARCH_CONDITION" );
                 table.Constraints.Add( constraint );
-                // A check constraint also overwrites table.PrimaryKey, so the last 'C' row read
-                // replaces any primary key set before it.
-                table.PrimaryKey = constraint;
               }
             }
           }
